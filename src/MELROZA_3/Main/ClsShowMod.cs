@@ -1,0 +1,455 @@
+using Pub_Class;
+using System;
+using System.Windows.Forms;
+using EAM;
+using Kanban;
+using BLL;
+using WorkM;
+
+namespace MELROZA
+{
+    partial class ClsShowMod
+    {
+        public void Zxxymk_SCXT(string gnsy, string gnmc, System.Windows.Forms.Form oMain)
+        {
+            MDIMain mDIMain = (MDIMain)oMain;
+            if (gnsy.Length == 0)
+            {
+                return;
+            }
+            try
+            {
+                switch (gnsy.ToLower())
+                {
+                    case "frm_messetini":
+                        new Kanban.Frm_MESSetIni().ShowDialog();
+                        break;
+                    case "kb_workshopprodprocessratereport":
+                        new Kanban.KB_WorkShopProdprocessRateReport().ShowDialog();
+                        break;
+                    case "kb_workshopprodplanreport":
+                        new Kanban.KB_WorkShopProdPlanReport().ShowDialog();
+                        break;
+                    case "kb_poorderfinishdatereport":
+                        new Kanban.KB_POOrderFinishDateReport().ShowDialog();
+                        break;
+                    case "kb_seordersendgoodsreport":
+                        new Kanban.KB_SEOrderSendGoodsReport().ShowDialog();
+                        break;
+                    case "kb_workplananddonereport":
+                        new Kanban.KB_WorkPlanAndDoneReport().ShowDialog();
+                        break;
+                    case "kb_kanbanplayset":
+                        new BLL.KB_KanbanPlaySet().ShowDialog();
+                        break;
+                    case "qc_nopassprodcheckbill":
+                        QC_NoPassProdCheckBill qC_NoPassProdCheckBill = new QC_NoPassProdCheckBill();
+                        qC_NoPassProdCheckBill.BillStatus = ClsPub.Enum_BillStatus.增加;
+                        qC_NoPassProdCheckBill.ShowDialog();
+                        break;
+                    case "qc_nopassprodcheckbilllist":
+                        QC_NoPassProdCheckBillList qC_NoPassProdCheckBillList = new QC_NoPassProdCheckBillList();
+                        qC_NoPassProdCheckBillList.MdiParent = oMain;
+                        qC_NoPassProdCheckBillList.Show();
+                        mDIMain.AddTabPage(qC_NoPassProdCheckBillList);
+                        break;
+                    case "qc_nopassprodcheckbillquery":
+                        QC_NoPassProdCheckBillQuery qC_NoPassProdCheckBillQuery = new QC_NoPassProdCheckBillQuery();
+                        qC_NoPassProdCheckBillQuery.MdiParent = oMain;
+                        qC_NoPassProdCheckBillQuery.Show();
+                        mDIMain.AddTabPage(qC_NoPassProdCheckBillQuery);
+                        break;
+                    case "sc_checktoolscheckstockbill":
+                        new Sc_CheckToolsCheckStockBill
+                        {
+                            BillStatus = ClsPub.Enum_BillStatus.增加
+                        }.ShowDialog();
+                        break;
+                    case "sc_checktoolscheckstockbilllist":
+                        Sc_CheckToolsCheckStockBillList sc_CheckToolsCheckStockBillList = new Sc_CheckToolsCheckStockBillList();
+                        sc_CheckToolsCheckStockBillList.MdiParent = oMain;
+                        sc_CheckToolsCheckStockBillList.Show();
+                        mDIMain.AddTabPage(sc_CheckToolsCheckStockBillList);
+                        break;
+                    case "sc_checktoolscheckstockbillquery":
+                        Sc_CheckToolsCheckStockBillQuery sc_CheckToolsCheckStockBillQuery = new Sc_CheckToolsCheckStockBillQuery();
+                        sc_CheckToolsCheckStockBillQuery.MdiParent = oMain;
+                        sc_CheckToolsCheckStockBillQuery.Show();
+                        mDIMain.AddTabPage(sc_CheckToolsCheckStockBillQuery);
+                        break;
+                    case "sc_checktoolsinbill":
+                        new Sc_CheckToolsInBill
+                        {
+                            BillStatus = ClsPub.Enum_BillStatus.增加
+                        }.ShowDialog();
+                        break;
+                    case "sc_checktoolsinbilllist":
+                        Sc_CheckToolsInBillList sc_CheckToolsInBillList = new Sc_CheckToolsInBillList();
+                        sc_CheckToolsInBillList.MdiParent = oMain;
+                        sc_CheckToolsInBillList.Show();
+                        mDIMain.AddTabPage(sc_CheckToolsInBillList);
+                        break;
+                    case "sc_checktoolsinbillquery":
+                        Sc_CheckToolsInBillQuery sc_CheckToolsInBillQuery = new Sc_CheckToolsInBillQuery();
+                        sc_CheckToolsInBillQuery.MdiParent = oMain;
+                        sc_CheckToolsInBillQuery.Show();
+                        mDIMain.AddTabPage(sc_CheckToolsInBillQuery);
+                        break;
+                    case "sc_checktoolsmovebill":
+                        new Sc_CheckToolsMoveBill
+                        {
+                            BillStatus = ClsPub.Enum_BillStatus.增加
+                        }.ShowDialog();
+                        break;
+                    case "sc_checktoolsmovebilllist":
+                        Sc_CheckToolsMoveBillList sc_CheckToolsMoveBillList = new Sc_CheckToolsMoveBillList();
+                        sc_CheckToolsMoveBillList.MdiParent = oMain;
+                        sc_CheckToolsMoveBillList.Show();
+                        mDIMain.AddTabPage(sc_CheckToolsMoveBillList);
+                        break;
+                    case "sc_checktoolsmovebillquery":
+                        Sc_CheckToolsMoveBillQuery sc_CheckToolsMoveBillQuery = new Sc_CheckToolsMoveBillQuery();
+                        sc_CheckToolsMoveBillQuery.MdiParent = oMain;
+                        sc_CheckToolsMoveBillQuery.Show();
+                        mDIMain.AddTabPage(sc_CheckToolsMoveBillQuery);
+                        break;
+                    case "gy_checktoolsfilemain":
+                        new Gy_CheckToolsFileMain
+                        {
+                            BillStatus = ClsPub.Enum_BillStatus.增加
+                        }.ShowDialog();
+                        break;
+                    case "gy_checktoolsfilemainlist":
+                        Gy_CheckToolsFileMainList gy_CheckToolsFileMainList = new Gy_CheckToolsFileMainList();
+                        gy_CheckToolsFileMainList.MdiParent = oMain;
+                        gy_CheckToolsFileMainList.Show();
+                        mDIMain.AddTabPage(gy_CheckToolsFileMainList);
+                        break;
+                    case "sc_checktoolsmaintainrulebill":
+                        new Sc_CheckToolsMaintainRuleBill
+                        {
+                            BillStatus = ClsPub.Enum_BillStatus.增加
+                        }.ShowDialog();
+                        break;
+                    case "sc_checktoolsmaintainrulebilllist":
+                        Sc_CheckToolsMaintainRuleBillList sc_CheckToolsMaintainRuleBillList = new Sc_CheckToolsMaintainRuleBillList();
+                        sc_CheckToolsMaintainRuleBillList.MdiParent = oMain;
+                        sc_CheckToolsMaintainRuleBillList.Show();
+                        mDIMain.AddTabPage(sc_CheckToolsMaintainRuleBillList);
+                        break;
+                    case "sc_checktoolsmaintainrulebillquery":
+                        Sc_CheckToolsMaintainRuleBillQuery sc_CheckToolsMaintainRuleBillQuery = new Sc_CheckToolsMaintainRuleBillQuery();
+                        sc_CheckToolsMaintainRuleBillQuery.MdiParent = oMain;
+                        sc_CheckToolsMaintainRuleBillQuery.Show();
+                        mDIMain.AddTabPage(sc_CheckToolsMaintainRuleBillQuery);
+                        break;
+                    case "sc_checktoolsmaintainplanbill":
+                        new Sc_CheckToolsMaintainPlanBill
+                        {
+                            BillStatus = ClsPub.Enum_BillStatus.增加
+                        }.ShowDialog();
+                        break;
+                    case "sc_checktoolsmaintainplanbilllist":
+                        Sc_CheckToolsMaintainPlanBillList sc_CheckToolsMaintainPlanBillList = new Sc_CheckToolsMaintainPlanBillList();
+                        sc_CheckToolsMaintainPlanBillList.MdiParent = oMain;
+                        sc_CheckToolsMaintainPlanBillList.Show();
+                        mDIMain.AddTabPage(sc_CheckToolsMaintainPlanBillList);
+                        break;
+                    case "sc_checktoolsmaintainplanbillquery":
+                        Sc_CheckToolsMaintainPlanBillQuery sc_CheckToolsMaintainPlanBillQuery = new Sc_CheckToolsMaintainPlanBillQuery();
+                        sc_CheckToolsMaintainPlanBillQuery.MdiParent = oMain;
+                        sc_CheckToolsMaintainPlanBillQuery.Show();
+                        mDIMain.AddTabPage(sc_CheckToolsMaintainPlanBillQuery);
+                        break;
+                    case "sc_checktoolsmaintainbill":
+                        new Sc_CheckToolsMaintainBill
+                        {
+                            BillStatus = ClsPub.Enum_BillStatus.增加
+                        }.ShowDialog();
+                        break;
+                    case "sc_checktoolsmaintainbilllist":
+                        Sc_CheckToolsMaintainBillList sc_CheckToolsMaintainBillList = new Sc_CheckToolsMaintainBillList();
+                        sc_CheckToolsMaintainBillList.MdiParent = oMain;
+                        sc_CheckToolsMaintainBillList.Show();
+                        mDIMain.AddTabPage(sc_CheckToolsMaintainBillList);
+                        break;
+                    case "sc_checktoolsmaintainbillquery":
+                        Sc_CheckToolsMaintainBillQuery sc_CheckToolsMaintainBillQuery = new Sc_CheckToolsMaintainBillQuery();
+                        sc_CheckToolsMaintainBillQuery.MdiParent = oMain;
+                        sc_CheckToolsMaintainBillQuery.Show();
+                        mDIMain.AddTabPage(sc_CheckToolsMaintainBillQuery);
+                        break;
+                    case "sc_checktoolsdotcheckrulebill":
+                        new Sc_CheckToolsDotCheckRuleBill
+                        {
+                            BillStatus = ClsPub.Enum_BillStatus.增加
+                        }.ShowDialog();
+                        break;
+                    case "sc_checktoolsdotcheckrulebilllist":
+                        Sc_CheckToolsDotCheckRuleBillList sc_CheckToolsDotCheckRuleBillList = new Sc_CheckToolsDotCheckRuleBillList();
+                        sc_CheckToolsDotCheckRuleBillList.MdiParent = oMain;
+                        sc_CheckToolsDotCheckRuleBillList.Show();
+                        mDIMain.AddTabPage(sc_CheckToolsDotCheckRuleBillList);
+                        break;
+                    case "sc_checktoolsdotcheckrulebillquery":
+                        Sc_CheckToolsDotCheckRuleBillQuery sc_CheckToolsDotCheckRuleBillQuery = new Sc_CheckToolsDotCheckRuleBillQuery();
+                        sc_CheckToolsDotCheckRuleBillQuery.MdiParent = oMain;
+                        sc_CheckToolsDotCheckRuleBillQuery.Show();
+                        mDIMain.AddTabPage(sc_CheckToolsDotCheckRuleBillQuery);
+                        break;
+                    case "sc_checktoolsdotcheckplanbill":
+                        new Sc_CheckToolsDotCheckPlanBill
+                        {
+                            BillStatus = ClsPub.Enum_BillStatus.增加
+                        }.ShowDialog();
+                        break;
+                    case "sc_checktoolsdotcheckplanbilllist":
+                        Sc_CheckToolsDotCheckPlanBillList sc_CheckToolsDotCheckPlanBillList = new Sc_CheckToolsDotCheckPlanBillList();
+                        sc_CheckToolsDotCheckPlanBillList.MdiParent = oMain;
+                        sc_CheckToolsDotCheckPlanBillList.Show();
+                        mDIMain.AddTabPage(sc_CheckToolsDotCheckPlanBillList);
+                        break;
+                    case "sc_checktoolsdotcheckplanbillquery":
+                        Sc_CheckToolsDotCheckPlanBillQuery sc_CheckToolsDotCheckPlanBillQuery = new Sc_CheckToolsDotCheckPlanBillQuery();
+                        sc_CheckToolsDotCheckPlanBillQuery.MdiParent = oMain;
+                        sc_CheckToolsDotCheckPlanBillQuery.Show();
+                        mDIMain.AddTabPage(sc_CheckToolsDotCheckPlanBillQuery);
+                        break;
+                    case "sc_checktoolsdotcheckbill":
+                        new Sc_CheckToolsDotCheckBill
+                        {
+                            BillStatus = ClsPub.Enum_BillStatus.增加
+                        }.ShowDialog();
+                        break;
+                    case "sc_checktoolsdotcheckbilllist":
+                        Sc_CheckToolsDotCheckBillList sc_CheckToolsDotCheckBillList = new Sc_CheckToolsDotCheckBillList();
+                        sc_CheckToolsDotCheckBillList.MdiParent = oMain;
+                        sc_CheckToolsDotCheckBillList.Show();
+                        mDIMain.AddTabPage(sc_CheckToolsDotCheckBillList);
+                        break;
+                    case "sc_checktoolsdotcheckbillquery":
+                        Sc_CheckToolsDotCheckBillQuery sc_CheckToolsDotCheckBillQuery = new Sc_CheckToolsDotCheckBillQuery();
+                        sc_CheckToolsDotCheckBillQuery.MdiParent = oMain;
+                        sc_CheckToolsDotCheckBillQuery.Show();
+                        mDIMain.AddTabPage(sc_CheckToolsDotCheckBillQuery);
+                        break;
+                    case "sc_icmobill":
+                        new WorkM.Sc_ICMOBill
+                        {
+                            BillStatus = ClsPub.Enum_BillStatus.增加,
+                            ModCaption = gnmc
+                        }.ShowDialog();
+                        break;
+                    case "sc_icmobilllist":
+                        WorkM.Sc_ICMOBillList sc_ICMOBillList = new WorkM.Sc_ICMOBillList();
+                        sc_ICMOBillList.MdiParent = oMain;
+                        sc_ICMOBillList.ModCaption = gnmc;
+                        sc_ICMOBillList.Show();
+                        mDIMain.AddTabPage(sc_ICMOBillList);
+                        break;
+                    case "sc_icmoreportbill":
+                        new WorkM.Sc_ICMOReportBill
+                        {
+                            BillStatus = ClsPub.Enum_BillStatus.增加,
+                            ModCaption = gnmc
+                        }.ShowDialog();
+                        break;
+                    case "sc_icmoreportbilllist":
+                        WorkM.Sc_ICMOReportBillList sc_ICMOReportBillList = new WorkM.Sc_ICMOReportBillList();
+                        sc_ICMOReportBillList.MdiParent = oMain;
+                        sc_ICMOReportBillList.ModCaption = gnmc;
+                        sc_ICMOReportBillList.Show();
+                        mDIMain.AddTabPage(sc_ICMOReportBillList);
+                        break;
+                    case "sc_ppbombilllist":
+                        WorkM.Sc_PPBomBillList sc_PPBomBillList = new WorkM.Sc_PPBomBillList();
+                        sc_PPBomBillList.MdiParent = oMain;
+                        sc_PPBomBillList.ModCaption = gnmc;
+                        sc_PPBomBillList.Show();
+                        mDIMain.AddTabPage(sc_PPBomBillList);
+                        break;
+                    case "sc_mouldprodoutbill":
+                        new Sc_MouldProdOutBill().ShowDialog();
+                        break;
+                    case "sc_mouldprodoutbilllist":
+                        Sc_MouldProdOutBillList sc_MouldProdOutBillList = new Sc_MouldProdOutBillList();
+                        sc_MouldProdOutBillList.MdiParent = oMain;
+                        sc_MouldProdOutBillList.Show();
+                        mDIMain.AddTabPage(sc_MouldProdOutBillList);
+                        break;
+                    case "sc_mouldprodbackbill":
+                        new Sc_MouldProdBackBill().ShowDialog();
+                        break;
+                    case "sc_mouldprodbackbilllist":
+                        Sc_MouldProdBackBillList sc_MouldProdBackBillList = new Sc_MouldProdBackBillList();
+                        sc_MouldProdBackBillList.MdiParent = oMain;
+                        sc_MouldProdBackBillList.Show();
+                        mDIMain.AddTabPage(sc_MouldProdBackBillList);
+                        break;
+                    case "sc_mouldprodinbill":
+                        new Sc_MouldProdInBill().ShowDialog();
+                        break;
+                    case "sc_mouldprodinbilllist":
+                        Sc_MouldProdInBillList sc_MouldProdInBillList = new Sc_MouldProdInBillList();
+                        sc_MouldProdInBillList.MdiParent = oMain;
+                        sc_MouldProdInBillList.Show();
+                        mDIMain.AddTabPage(sc_MouldProdInBillList);
+                        break;
+                    case "sc_mouldentrustoutplanbill":
+                        new Sc_MouldEntrustOutPlanBill().ShowDialog();
+                        break;
+                    case "sc_mouldentrustoutplanbilllist":
+                        Sc_MouldEntrustOutPlanBillList sc_MouldEntrustOutPlanBillList = new Sc_MouldEntrustOutPlanBillList();
+                        sc_MouldEntrustOutPlanBillList.MdiParent = oMain;
+                        sc_MouldEntrustOutPlanBillList.Show();
+                        mDIMain.AddTabPage(sc_MouldEntrustOutPlanBillList);
+                        break;
+                    case "sc_mouldplanbill":
+                        new Sc_MouldPlanBill().ShowDialog();
+                        break;
+                    case "sc_mouldplanbilllist":
+                        Sc_MouldPlanBillList sc_MouldPlanBillList = new Sc_MouldPlanBillList();
+                        sc_MouldPlanBillList.MdiParent = oMain;
+                        sc_MouldPlanBillList.Show();
+                        mDIMain.AddTabPage(sc_MouldPlanBillList);
+                        break;
+                    case "sc_moulddesignplanbill":
+                        new Sc_MouldDesignPlanBill().ShowDialog();
+                        break;
+                    case "sc_moulddesignplanbilllist":
+                        Sc_MouldDesignPlanBillList sc_MouldDesignPlanBillList = new Sc_MouldDesignPlanBillList();
+                        sc_MouldDesignPlanBillList.MdiParent = oMain;
+                        sc_MouldDesignPlanBillList.Show();
+                        mDIMain.AddTabPage(sc_MouldDesignPlanBillList);
+                        break;
+                    case "sc_moulddesignrequestbill":
+                        new Sc_MouldDesignRequestBill().ShowDialog();
+                        break;
+                    case "sc_moulddesignrequestbilllist":
+                        Sc_MouldDesignRequestBillList sc_MouldDesignRequestBillList = new Sc_MouldDesignRequestBillList();
+                        sc_MouldDesignRequestBillList.MdiParent = oMain;
+                        sc_MouldDesignRequestBillList.Show();
+                        mDIMain.AddTabPage(sc_MouldDesignRequestBillList);
+                        break;
+                    case "sc_mouldcostmoneybill":
+                        new Sc_MouldCostMoneyBill().ShowDialog();
+                        break;
+                    case "sc_mouldcostmoneybilllist":
+                        Sc_MouldCostMoneyBillList sc_MouldCostMoneyBillList = new Sc_MouldCostMoneyBillList();
+                        sc_MouldCostMoneyBillList.MdiParent = oMain;
+                        sc_MouldCostMoneyBillList.Show();
+                        mDIMain.AddTabPage(sc_MouldCostMoneyBillList);
+                        break;
+                    case "sc_mouldreportbill":
+                        new Sc_MouldReportBill().ShowDialog();
+                        break;
+                    case "sc_mouldreportbilllist":
+                        Sc_MouldReportBillList sc_MouldReportBillList = new Sc_MouldReportBillList();
+                        sc_MouldReportBillList.MdiParent = oMain;
+                        sc_MouldReportBillList.Show();
+                        mDIMain.AddTabPage(sc_MouldReportBillList);
+                        break;
+                    case "sc_mouldentrustoutbill":
+                        new Sc_MouldEntrustOutBill().ShowDialog();
+                        break;
+                    case "sc_mouldentrustoutbilllist":
+                        Sc_MouldEntrustOutBillList sc_MouldEntrustOutBillList = new Sc_MouldEntrustOutBillList();
+                        sc_MouldEntrustOutBillList.MdiParent = oMain;
+                        sc_MouldEntrustOutBillList.Show();
+                        mDIMain.AddTabPage(sc_MouldEntrustOutBillList);
+                        break;
+                    case "sb_mouldrepairworkbill":
+                        new Sb_MouldRepairWorkBill().ShowDialog();
+                        break;
+                    case "sb_mouldrepairworkbilllist":
+                        Sb_MouldRepairWorkBillList sb_MouldRepairWorkBillList = new Sb_MouldRepairWorkBillList();
+                        sb_MouldRepairWorkBillList.MdiParent = oMain;
+                        sb_MouldRepairWorkBillList.Show();
+                        mDIMain.AddTabPage(sb_MouldRepairWorkBillList);
+                        break;
+                    case "sc_brfhkb":
+                        new Sc_BRFHKB().ShowDialog();
+                        break;
+                    case "sc_brslkb":
+                        new Sc_BRSLKB().ShowDialog();
+                        break;
+                    case "sc_bjqlfxb":
+                        new Sc_BJQLFXB().ShowDialog();
+                        break;
+                    case "sc_hzqlcgkb":
+                        new Sc_HZQLCGKB().ShowDialog();
+                        break;
+                    case "sc_processplanchangelist":
+                        WorkM.Sc_ProcessPlanChangeList sc_ProcessPlanChangeList = new WorkM.Sc_ProcessPlanChangeList();
+                        sc_ProcessPlanChangeList.MdiParent = oMain;
+                        sc_ProcessPlanChangeList.Show();
+                        mDIMain.AddTabPage(sc_ProcessPlanChangeList);
+                        break;
+                    case "sc_processplanchangesec":
+                        new Sc_ProcessPlanChangeSec().ShowDialog();
+                        break;
+                    case "sc_processplan":
+                        new WorkM.Sc_ProcessPlan
+                        {
+                            BillStatus = ClsPub.Enum_BillStatus.增加,
+                            ModCaption = gnmc
+                        }.ShowDialog();
+                        break;
+                    case "sc_processplanlist":
+                        WorkM.Sc_ProcessPlanList sc_ProcessPlanList = new WorkM.Sc_ProcessPlanList();
+                        sc_ProcessPlanList.MdiParent = oMain;
+                        sc_ProcessPlanList.ModCaption = gnmc;
+                        sc_ProcessPlanList.Show();
+                        mDIMain.AddTabPage(sc_ProcessPlanList);
+                        break;
+                    case "sc_processreport":
+                        new WorkM.Sc_ProcessReport
+                        {
+                            BillStatus = ClsPub.Enum_BillStatus.增加,
+                            ModCaption = gnmc
+                        }.ShowDialog();
+                        break;
+                    case "sc_processreportlist":
+                        WorkM.Sc_ProcessReportList sc_ProcessReportList = new WorkM.Sc_ProcessReportList();
+                        sc_ProcessReportList.MdiParent = oMain;
+                        sc_ProcessReportList.ModCaption = gnmc;
+                        sc_ProcessReportList.Show();
+                        mDIMain.AddTabPage(sc_ProcessReportList);
+                        break;
+                    case "sc_assemblybilllist":
+                        WorkM.Sc_AssemblyBillList sc_AssemblyBillList = new WorkM.Sc_AssemblyBillList();
+                        sc_AssemblyBillList.MdiParent = oMain;
+                        sc_AssemblyBillList.Show();
+                        mDIMain.AddTabPage(sc_AssemblyBillList);
+                        break;
+                    case "sc_assemblybill":
+                        new WorkM.Sc_AssemblyBill
+                        {
+                            BillStatus = ClsPub.Enum_BillStatus.增加,
+                        }.ShowDialog();
+                        break;
+                    case "sc_processbackplan":
+                        new WorkM.Sc_ProcessBackPlan
+                        {
+                            BillStatus = ClsPub.Enum_BillStatus.增加
+                        }.ShowDialog();
+                        break;
+                    case "sc_processbackplanlist":
+                        WorkM.Sc_ProcessBackPlanList sc_ProcessBackPlanList = new WorkM.Sc_ProcessBackPlanList();
+                        sc_ProcessBackPlanList.MdiParent = oMain;
+                        sc_ProcessBackPlanList.Show();
+                        mDIMain.AddTabPage(sc_ProcessBackPlanList);
+                        break;
+                    case "sc_workprocreport":
+                        break;
+                    case "sc_workbillreport":
+                        break;
+                }
+            }
+            catch (Exception Err)
+            {
+                System.Windows.Forms.MessageBox.Show(Err.Message);
+            }
+        }
+    }
+}
