@@ -3,7 +3,7 @@ using Newtonsoft.Json;
 
 namespace EvlaTra
 {
-    static class Commond
+    public static partial class Commond
     {
         public static string BuildCmd(string code, Dictionary<string, object> info) 
         {

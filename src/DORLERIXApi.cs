@@ -4792,7 +4792,7 @@ namespace EvlaTra
                 info0.Add("Code", code);
                 info0.Add("MsgID", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.SSS"));
                 info0.Add("LineName", LineName);
-                info0.Add("Info", info);
+                info0.Add("Info", JsonConvert.SerializeObject(info));
                 string message = Commond.BuildCmd(code, info0);
                 string RtnStr = SendSocketMessage(message);
                 string[] RtnList = RtnStr.Split(';');

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace EvlaTra
 {
-    public static class Commond
+    public static partial class Commond
     {
         private const string Cmd_STX = "02h";
         private const string Cmd_End = "\r\n";
@@ -19,26 +19,6 @@ namespace EvlaTra
                 res += $"\"{t.Key}\":\"{t.Value?.ToString()}\",";
             }
             return res.Substring(0, res.Length - 1) + ";\r\n";
-        }
-        /// <summary>
-        /// 生成字典转Json
-        /// </summary>
-        public static string BuildCmd(string Code, Dictionary<string, object> Parameters)
-        {
-            return Newtonsoft.Json.JsonConvert.SerializeObject(Parameters);
-        }
-        public static string BuildCmds(string Code, Dictionary<string, object> Parameters)
-        {
-            string res = $"";
-            foreach (KeyValuePair<string, object> t in Parameters)
-            {
-                res += $"\"{t.Key}\":\"{t.Value?.ToString()}\",";
-            }
-            if (res.Length == 0)
-            {
-                return "{}\r\n";
-            }
-            return "{"+res.Substring(0, res.Length - 1) + "}\r\n";
         }
     }
 }
