@@ -1,0 +1,10 @@
+// 模块界面(DBUtility)：菜单只用到构造、MdiParent、Show、ShowDialog 与 Dispose，
+// 以及基类 Pub_Class.Frm_Base 的 ModCaption、ModName、BillStatus；界面内容(表格、查询)属于本代码之外的 ERP 部分。
+namespace DBUtility
+{
+    public class Xt_BillType : Pub_Class.Frm_Base { }
+    public class Xt_CheckFlow : Pub_Class.Frm_Base { }
+    public class Xt_CheckFlowList : Pub_Class.Frm_Base { }
+    public class Xt_CheckItem : Pub_Class.Frm_Base { }
+    public class Xt_CheckUserRight : Pub_Class.Frm_Base { }
+}

@@ -1,0 +1,66 @@
+// 模块界面(PayM)：菜单只用到构造、MdiParent、Show、ShowDialog 与 Dispose，
+// 以及基类 Pub_Class.Frm_Base 的 ModCaption、ModName、BillStatus；界面内容(表格、查询)属于本代码之外的 ERP 部分。
+namespace PayM
+{
+    public class Pay_DuSubsidyItemBill : Pub_Class.Frm_Base { }
+    public class Pay_DuSubsidyItemBillList : Pub_Class.Frm_Base { }
+    public class Pay_DuSubsidyItemBillQuery : Pub_Class.Frm_Base { }
+    public class Pay_DuSubsidyItemBill_KS : Pub_Class.Frm_Base { }
+    public class Pay_EmpInitChangeBill : Pub_Class.Frm_Base { }
+    public class Pay_EmpInitChangeBillList : Pub_Class.Frm_Base { }
+    public class Pay_EmpPayMentSumReport : Pub_Class.Frm_Base { }
+    public class Pay_EmpWorkQtyEntryReport : Pub_Class.Frm_Base { }
+    public class Pay_ErrWorkTimesRequestBill : Pub_Class.Frm_Base { }
+    public class Pay_ErrWorkTimesRequestBillList : Pub_Class.Frm_Base { }
+    public class Pay_ErrWorkTimesSendBill : Pub_Class.Frm_Base { }
+    public class Pay_ErrWorkTimesSendBillList : Pub_Class.Frm_Base { }
+    public class Pay_ErrWorkTimesSendBillQuery : Pub_Class.Frm_Base { }
+    public class Pay_GetNeedCheckErrWorkTimesSendBillList : Pub_Class.Frm_Base { }
+    public class Pay_GroupBalBill : Pub_Class.Frm_Base { }
+    public class Pay_GroupBalBillList : Pub_Class.Frm_Base { }
+    public class Pay_GroupBalBillQuery : Pub_Class.Frm_Base { }
+    public class Pay_MonthICMOStockSumBill : Pub_Class.Frm_Base { }
+    public class Pay_MonthICMOStockSumBillList : Pub_Class.Frm_Base { }
+    public class Pay_OtherBalBill : Pub_Class.Frm_Base { }
+    public class Pay_OtherBalBillList : Pub_Class.Frm_Base { }
+    public class Pay_OtherBalBillQuery : Pub_Class.Frm_Base { }
+    public class Pay_OutApplyBill : Pub_Class.Frm_Base { }
+    public class Pay_OutApplyBillList : Pub_Class.Frm_Base { }
+    public class Pay_OutApplyBillQuery : Pub_Class.Frm_Base { }
+    public class Pay_OverApplyBill : Pub_Class.Frm_Base { }
+    public class Pay_OverApplyBillList : Pub_Class.Frm_Base { }
+    public class Pay_OverApplyBillQuery : Pub_Class.Frm_Base { }
+    public class Pay_PayMentBill : Pub_Class.Frm_Base { }
+    public class Pay_PayMentBillList : Pub_Class.Frm_Base { }
+    public class Pay_PayMentBillQuery : Pub_Class.Frm_Base { }
+    public class Pay_PayMentBillReport : Pub_Class.Frm_Base { }
+    public class Pay_PayMentDeptSendList : Pub_Class.Frm_Base { }
+    public class Pay_PayMentDeptYearReport : Pub_Class.Frm_Base { }
+    public class Pay_PayMentPrintReport : Pub_Class.Frm_Base { }
+    public class Pay_PayMentSendList : Pub_Class.Frm_Base { }
+    public class Pay_PayMentYearReport : Pub_Class.Frm_Base { }
+    public class Pay_ProcPriceRequestBill : Pub_Class.Frm_Base { }
+    public class Pay_ProcPriceRequestBillList : Pub_Class.Frm_Base { }
+    public class Pay_ProcPriceRequestBillQuery : Pub_Class.Frm_Base { }
+    public class Pay_ProdWorkQtyEntryReport : Pub_Class.Frm_Base { }
+    public class Pay_ProdWorkQtySumReport : Pub_Class.Frm_Base { }
+    public class Pay_SingleBalBill : Pub_Class.Frm_Base { }
+    public class Pay_SingleBalBillEntryReport : Pub_Class.Frm_Base { }
+    public class Pay_SingleBalBillList : Pub_Class.Frm_Base { }
+    public class Pay_SingleBalBillQuery : Pub_Class.Frm_Base { }
+    public class Pay_SingleBalBillSumReport : Pub_Class.Frm_Base { }
+    public class Pay_SingleBalBill_Enter : Pub_Class.Frm_Base { }
+    public class Pay_SingleBalBill_KS : Pub_Class.Frm_Base { }
+    public class Pay_SingleBalBill_YR : Pub_Class.Frm_Base { }
+    public class Pay_SubsidyChangeBill : Pub_Class.Frm_Base { }
+    public class Pay_SubsidyChangeBillList : Pub_Class.Frm_Base { }
+    public class Pay_SumBalBill : Pub_Class.Frm_Base { }
+    public class Pay_SumBalBillList : Pub_Class.Frm_Base { }
+    public class Pay_WorkTimesBill : Pub_Class.Frm_Base { }
+    public class Pay_WorkTimesBillList : Pub_Class.Frm_Base { }
+    public class Pay_WorkTimesBillQuery : Pub_Class.Frm_Base { }
+    public class Pay_WorkTimesList : Pub_Class.Frm_Base { }
+    public class Pay_WorkTimesPayMentEntryReport : Pub_Class.Frm_Base { }
+    public class Pay_WorkTimesPayMentSumReport : Pub_Class.Frm_Base { }
+    public class Pay_WorkTimesSumQueryBillList : Pub_Class.Frm_Base { }
+}
