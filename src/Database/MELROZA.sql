@@ -23,3 +23,16 @@ create table Xt_SystemLog (
     LogTime timestamp not null,
     Allowed boolean not null
 );
+
+-- 钉钉审批实例(钉钉考勤信息同步)：一行一个实例
+create table DD_ProcessInstance (
+    FormName varchar(50) not null,    -- 表单名称
+    InstanceId varchar(64) not null,  -- 审批实例 ID
+    Title varchar(200) not null,      -- 标题
+    Originator varchar(64) not null,  -- 发起人
+    CreateTime timestamp not null,    -- 创建时间
+    Status varchar(20) not null,      -- 状态
+    Result varchar(20) not null,      -- 结果
+    FormValues text not null,         -- 表单各字段的名称与值(JSON)
+    primary key (FormName, InstanceId)
+);

@@ -75,8 +75,8 @@ namespace MELROZA
         private void timer1_Tick(object sender, EventArgs e)
         {
             notifyIcon_Icon.Visible = true;
-            this.Hide();
             ShowInTaskbar = false;
+            this.Hide();
             timer1.Enabled = false;
         }
         private void timer2_Tick(object sender, EventArgs e)

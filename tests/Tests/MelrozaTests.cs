@@ -8,6 +8,9 @@ using Npgsql;
 using Pub_Class;
 using Xunit;
 
+// 测试共用数据库 melroza_test，并操作窗口：依次运行
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     // 数据库 melroza_test：按 src/Database/MELROZA.sql 重建，放入几个模块，并给测试用户部分权限
