@@ -77,13 +77,13 @@ namespace WebAPI.Controllers
                 string processCode = ConfigurationManager.AppSettings[processCodeKey];
                 long startTime = (long)(DateTime.Now.AddDays(-syncDays).ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds;
                 List<string> ids = new List<string>();
-                JToken cursor = 0;
-                while (cursor != null && cursor.Type != JTokenType.Null)
+                long? cursor = 0;
+                while (cursor != null)
                 {
                     JObject r = Call(url + "/topapi/processinstance/listids?access_token=" + access_token,
-                        new { process_code = processCode, start_time = startTime, cursor = (long)cursor, size = 20 });
+                        new { process_code = processCode, start_time = startTime, cursor = cursor, size = 20 });
                     ids.AddRange(r["result"]["list"].Select(t => t.ToString()));
-                    cursor = r["result"]["next_cursor"];
+                    cursor = (long?)r["result"]["next_cursor"];
                 }
                 using (NpgsqlConnection conn = new NpgsqlConnection(ConfigurationManager.ConnectionStrings["MELROZA"].ConnectionString))
                 {
