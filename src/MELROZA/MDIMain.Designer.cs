@@ -23,6 +23,7 @@ namespace MELROZA
             // 
             // menuStrip1
             // 
+            this.menuStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.menuStrip1.Name = "menuStrip1";
             // 
             // tabControl1

@@ -154,6 +154,10 @@ namespace Tests
         public void ZxxymkRoutesEachSystem()
         {
             MDIMain m = Main();
+            // 窗口太窄，18 个系统排不进一行：每个系统仍要显示
+            m.WindowState = FormWindowState.Normal;
+            m.Width = 400;
+            Assert.All(m.MainMenuStrip.Items.Cast<ToolStripItem>(), s => Assert.True(s.Visible, s.Name));
             for (int i = 0; i < MelrozaDb.Routes.GetLength(0); i++)
             {
                 Click(m, MelrozaDb.Routes[i, 0]);
