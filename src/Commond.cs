@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 
@@ -19,7 +20,7 @@ namespace EvlaTra
             int i = 1;
             foreach (string key in keys)
             {
-                rtnString += JsonConvert.ToString(key) + @":" + JsonConvert.ToString(info[key].ToString());
+                rtnString += JsonConvert.ToString(key) + @":" + JsonConvert.ToString(Convert.ToString(info[key]));
 
                 if (i != count)
                 {
@@ -46,7 +47,7 @@ namespace EvlaTra
             int i = 1;
             foreach (string key in keys)
             {
-                rtnString += JsonConvert.ToString(key) + @":" + JsonConvert.ToString(info[key].ToString());
+                rtnString += JsonConvert.ToString(key) + @":" + JsonConvert.ToString(Convert.ToString(info[key]));
 
                 if (i != count)
                 {

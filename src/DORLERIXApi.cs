@@ -19,6 +19,11 @@ namespace EvlaTra
         Socket clientSocket;
 
         /// <summary>
+        /// 已发送、尚未读到回复的命令数(超时命令的回复迟到时要丢弃)
+        /// </summary>
+        int pendingReplies;
+
+        /// <summary>
         /// 连接服务器
         /// </summary>
         /// <param name="ServerIP">服务器IP地址</param>
@@ -31,16 +36,27 @@ namespace EvlaTra
             //IP模式，TCP模式，TCP协议
             try
             {
+                if (clientSocket != null)
+                {
+                    clientSocket.Close();
+                }
+                pendingReplies = 0;
                 clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 //服务器IP地址和端口
                 IPEndPoint ipep = new IPEndPoint(IPAddress.Parse(ServerIP), ServerPort);
                 //连接服务器
                 clientSocket.Connect(ipep);
-                //检查MES服务是否正常连接
-                return IsConnect(ref ErrMsg);
+                //检查MES服务是否正常连接，不正常则关闭连接
+                if (IsConnect(ref ErrMsg))
+                {
+                    return true;
+                }
+                clientSocket.Close();
+                return false;
             }
             catch (Exception ex)
             {
+                clientSocket.Close();
                 ErrMsg = "连接服务器失败:" + ex.Message;
                 return false;
             }
@@ -60,6 +76,7 @@ namespace EvlaTra
             }
             catch (Exception ex)
             {
+                ErrMsg = "断开连接失败:" + ex.Message;
                 return false;
             }
         }
@@ -1220,9 +1237,13 @@ namespace EvlaTra
                 string rtnMessage = "";
                 byte[] recBytes = new byte[1024 * 100];
                 byte[] sendBytes = Encoding.UTF8.GetBytes(Cmd);
+                //跨两次接收的多字节字符由解码器接上
+                Decoder decoder = Encoding.UTF8.GetDecoder();
+                char[] recChars = new char[recBytes.Length];
 
                 //发送数据
                 clientSocket.Send(sendBytes);
+                pendingReplies++;
 
                 //初始化客户端接受数据超时时间
                 clientSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, 5000);
@@ -1230,9 +1251,16 @@ namespace EvlaTra
                 for (int i = 0; i <= 5; i++)
                 {
                     int recLength = clientSocket.Receive(recBytes);
-                    rtnMessage += Encoding.UTF8.GetString(recBytes, 0, recLength);
+                    rtnMessage += new string(recChars, 0, decoder.GetChars(recBytes, 0, recLength, recChars, 0));
+                    //丢弃之前超时的命令迟到的回复
+                    while (pendingReplies > 1 && rtnMessage.Contains("\r\n"))
+                    {
+                        rtnMessage = rtnMessage.Substring(rtnMessage.IndexOf("\r\n") + 2);
+                        pendingReplies--;
+                    }
                     if (rtnMessage.Contains("\r\n"))
                     {
+                        pendingReplies--;
                         return rtnMessage;
                     }
                     Thread.Sleep(1000);
@@ -1245,7 +1273,7 @@ namespace EvlaTra
             }
             catch (Exception ex)
             {
-                return "{\"ErrMsg\":\"测试数据发送失败:" + ex.Message + "\",\"Result\":\"NG\"}";
+                return "{\"ErrMsg\":" + JsonConvert.ToString("测试数据发送失败:" + ex.Message) + ",\"Result\":\"NG\"}";
             }
         }
 
@@ -1684,7 +1712,7 @@ namespace EvlaTra
                 string RtnStr = SendSocketMessage(message);
                 string[] RtnList = RtnStr.Split(';');
                 JObject jsonObject = (JObject)JsonConvert.DeserializeObject(RtnList[0]);
-                RtnFlag = jsonObject["RtnFlag"].ToString();
+                RtnFlag = jsonObject["RtnFlag"]?.ToString() ?? RtnFlag;
                 if (jsonObject["ErrMsg"].ToString() == "")
                 {
                     return ConvertUnicodeToUtf8(RtnList[0]);
@@ -2046,7 +2074,7 @@ namespace EvlaTra
                 }
                 else
                 {
-                    error = jsonObject["Error"].ToString();
+                    error = jsonObject["Error"]?.ToString();
                     ErrMsg = jsonObject["ErrMsg"].ToString();
                     return ConvertUnicodeToUtf8(RtnList[0]);
                 }
@@ -2218,7 +2246,7 @@ namespace EvlaTra
                 else
                 {
                     ErrMsg = jsonObject["ErrMsg"].ToString();
-                    count = jsonObject["Count"].ToString();
+                    count = jsonObject["Count"]?.ToString();
                     return ConvertUnicodeToUtf8(RtnList[0]);
                 }
             }
@@ -2546,8 +2574,8 @@ namespace EvlaTra
             }
             catch (Exception ex)
             {
-                ErrMsg = ex.StackTrace;
-                return "{\"ErrMsg\":\"" + ErrMsg + "\",\"Result\":\"NG\"}";
+                ErrMsg = ex.Message;
+                return "{\"ErrMsg\":" + JsonConvert.ToString(ErrMsg) + ",\"Result\":\"NG\"}";
             }
         }
 
@@ -3126,7 +3154,7 @@ namespace EvlaTra
                 else
                 {
                     ErrMsg = jsonObject["ErrMsg"].ToString();
-                    CurrentCount = jsonObject["Count"].ToString();
+                    CurrentCount = jsonObject["Count"]?.ToString();
                     return ConvertUnicodeToUtf8(RtnList[0]);
                 }
             }
@@ -3215,7 +3243,7 @@ namespace EvlaTra
                 }
                 else
                 {
-                    count = jsonObject["Count"].ToString();
+                    count = jsonObject["Count"]?.ToString();
                     ErrMsg = jsonObject["ErrMsg"].ToString();
                     return ConvertUnicodeToUtf8(RtnList[0]);
                 }
@@ -3430,7 +3458,7 @@ namespace EvlaTra
                 else
                 {
                     ErrMsg = jsonObject["ErrMsg"].ToString();
-                    CurrentCount = jsonObject["Count"].ToString();
+                    CurrentCount = jsonObject["Count"]?.ToString();
                     return ConvertUnicodeToUtf8(RtnList[0]);
                 }
             }
@@ -4252,7 +4280,7 @@ namespace EvlaTra
                 string RtnStr = SendSocketMessage(message);
                 string[] RtnList = RtnStr.Split(';');
                 JObject jsonObject = (JObject)JsonConvert.DeserializeObject(RtnList[0]);
-                if (jsonObject["UnbookMaterials"].ToString() != "")
+                if (!String.IsNullOrEmpty(jsonObject["UnbookMaterials"]?.ToString()))
                 {
                     MaterialSns = jsonObject["UnbookMaterials"].ToString().Split(',');
                 }
@@ -4615,9 +4643,9 @@ namespace EvlaTra
                 string[] RtnList = RtnStr.Split(';');
                 JObject jsonObject = (JObject)JsonConvert.DeserializeObject(RtnList[0]);
                 ErrMsg = jsonObject["ErrMsg"].ToString();
-                OrderNo = jsonObject["OrderNo"].ToString();
-                Model = jsonObject["Model"].ToString();
-                Count = Convert.ToInt32(jsonObject["Count"].ToString());
+                OrderNo = jsonObject["OrderNo"]?.ToString();
+                Model = jsonObject["Model"]?.ToString();
+                Count = Convert.ToInt32(jsonObject["Count"]?.ToString());
                 return jsonObject["Result"].ToString() == "OK" ? true : false;
             }
             catch (Exception ex)
@@ -4749,7 +4777,7 @@ namespace EvlaTra
                 ErrMsg = "";
                 Dictionary<string, object> info = new Dictionary<string, object>();
                 info.Add("Code", code);
-                info.Add("MsgID", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.SSS"));
+                info.Add("MsgID", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"));
                 info.Add("LineName", LineName);
                 info.Add("Model", Model);
                 if (!String.IsNullOrEmpty(OrderCode))
@@ -4790,7 +4818,7 @@ namespace EvlaTra
                 ErrMsg = "";
                 Dictionary<string, object> info0 = new Dictionary<string, object>();
                 info0.Add("Code", code);
-                info0.Add("MsgID", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.SSS"));
+                info0.Add("MsgID", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"));
                 info0.Add("LineName", LineName);
                 info0.Add("Info", JsonConvert.SerializeObject(info));
                 string message = Commond.BuildCmd(code, info0);
@@ -4820,7 +4848,7 @@ namespace EvlaTra
                 ErrMsg = "";
                 Dictionary<string, object> info = new Dictionary<string, object>();
                 info.Add("Code", code);
-                info.Add("MsgID", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.SSS"));
+                info.Add("MsgID", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"));
                 string message = Commond.BuildCmd(code, info);
                 string RtnStr = SendSocketMessage(message);
                 string[] RtnList = RtnStr.Split(';');

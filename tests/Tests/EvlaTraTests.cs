@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using EvlaTra;
 using MesStub;
 using Newtonsoft.Json.Linq;
@@ -59,6 +60,25 @@ namespace Tests
             free.Stop();
             Assert.False(new DORLERIXApi().Connect("127.0.0.1", port, ref err));
             Assert.StartsWith("连接服务器失败:", err);
+
+            // 超时之后才到的回复不能当作下一条命令的回复
+            TcpListener slow = new TcpListener(IPAddress.Loopback, 0);
+            slow.Start();
+            new Thread(() =>
+            {
+                using (TcpClient c = slow.AcceptTcpClient())
+                {
+                    StreamReader r = new StreamReader(c.GetStream());
+                    StreamWriter w = new StreamWriter(c.GetStream()) { AutoFlush = true };
+                    r.ReadLine(); w.Write("{\"Result\":\"OK\"}\r\n");
+                    r.ReadLine(); Thread.Sleep(5500); w.Write("{\"Result\":\"OK\",\"Lines\":\"L-old\"}\r\n");
+                    r.ReadLine(); w.Write("{\"Result\":\"OK\",\"Lines\":\"L-new\"}\r\n");
+                }
+            }) { IsBackground = true }.Start();
+            api = new DORLERIXApi();
+            Assert.True(api.Connect("127.0.0.1", ((IPEndPoint)slow.LocalEndpoint).Port, ref err), err);
+            Assert.Contains("NG", api.GetAllLine());
+            Assert.Equal("L-new", (string)JObject.Parse(api.GetAllLine())["Lines"]);
         }
 
         [Fact]
