@@ -31,60 +31,70 @@ namespace MELROZA
                         {                            
                             Kanban.Sc_WorkBillPlanReportKB Sc_WorkBillPlanReportKB = new Kanban.Sc_WorkBillPlanReportKB();
                             Sc_WorkBillPlanReportKB.ShowDialog();
+                            Sc_WorkBillPlanReportKB.Dispose();
                             break;
                         }
                     case "sc_workbillplansumreportkb":                     //改制生产计划达成看板
                         {
                             Kanban.Sc_WorkBillPlanSumReportKB Sc_WorkBillPlanSumReportKB = new Kanban.Sc_WorkBillPlanSumReportKB();
                             Sc_WorkBillPlanSumReportKB.ShowDialog();
+                            Sc_WorkBillPlanSumReportKB.Dispose();
                             break;
                         }
                     case "sc_workbillprocmaterreportkb":                   //改制物料统计看板
                         {
                             Kanban.Sc_WorkBillProcMaterReportKB Sc_WorkBillProcMaterReportKB = new Kanban.Sc_WorkBillProcMaterReportKB();
                             Sc_WorkBillProcMaterReportKB.ShowDialog();
+                            Sc_WorkBillProcMaterReportKB.Dispose();
                             break;
                         }
                     case "sc_workbillprocprodreportkb":                    //改制工序产量统计看板
                         {
                             Kanban.Sc_WorkBillProcProdReportKB Sc_WorkBillProcProdReportKB = new Kanban.Sc_WorkBillProcProdReportKB();
                             Sc_WorkBillProcProdReportKB.ShowDialog();
+                            Sc_WorkBillProcProdReportKB.Dispose();
                             break;
                         }
                     case "sc_workbillprocreportkb":                        //改制工序进度看板
                         {
                             Kanban.Sc_WorkBillProcReportKB Sc_WorkBillProcReportKB = new Kanban.Sc_WorkBillProcReportKB();
                             Sc_WorkBillProcReportKB.ShowDialog();
+                            Sc_WorkBillProcReportKB.Dispose();
                             break;
                         }
                     case "sc_workbillproctestreportkb":                    //改制工序良率统计看板
                         {
                             Kanban.Sc_WorkBillProcTestReportKB Sc_WorkBillProcTestReportKB = new Kanban.Sc_WorkBillProcTestReportKB();
                             Sc_WorkBillProcTestReportKB.ShowDialog();
+                            Sc_WorkBillProcTestReportKB.Dispose();
                             break;
                         }
                     case "sc_workbillproctimereportkb":                    //改制工序工时统计看板
                         {
                             Kanban.Sc_WorkBillProcTimeReportKB Sc_WorkBillProcTimeReportKB = new Kanban.Sc_WorkBillProcTimeReportKB();
                             Sc_WorkBillProcTimeReportKB.ShowDialog();
+                            Sc_WorkBillProcTimeReportKB.Dispose();
                             break;
                         }
                     case "sc_workbillproctimereportkb2":                    //改制工序工时统计看板
                         {
                             Kanban.Sc_WorkBillProcTimeReportKB2 Sc_WorkBillProcTimeReportKB2 = new Kanban.Sc_WorkBillProcTimeReportKB2();
                             Sc_WorkBillProcTimeReportKB2.ShowDialog();
+                            Sc_WorkBillProcTimeReportKB2.Dispose();
                             break;
                         }
                     case "sc_scjdkb":                                      //生产进度看板
                         {
                             Kanban.Sc_SCJDKB Sc_SCJDKB = new Kanban.Sc_SCJDKB();
                             Sc_SCJDKB.ShowDialog();
+                            Sc_SCJDKB.Dispose();
                             break;
                         }
                     case "sc_wgjckkb":                                      //委外加工看板
                         {
                             Kanban.Sc_WGJCKKB SC_WGJCKKB = new Kanban.Sc_WGJCKKB();
                             SC_WGJCKKB.ShowDialog();
+                            SC_WGJCKKB.Dispose();
                             break;
                         }
                     case "gy_sopbilllist":                                //SOP标准作业指导书看板
@@ -99,18 +109,21 @@ namespace MELROZA
                         {
                             Kanban.Sc_SCJHList Sc_SCJH = new Kanban.Sc_SCJHList();
                             Sc_SCJH.ShowDialog();
+                            Sc_SCJH.Dispose();
                             break;
                         }
                     case "sc_gwkb":                               //工位看板
                         {
                             Kanban.Sc_GWKB Sc_GWKB = new Kanban.Sc_GWKB();
                             Sc_GWKB.ShowDialog();
+                            Sc_GWKB.Dispose();
                             break;
                         }
                     case "sc_workshopkb":                                  //车间看板
                         {
                             Kanban.Sc_WorkshopKB Sc_WorkshopKB = new Kanban.Sc_WorkshopKB();
                             Sc_WorkshopKB.ShowDialog();
+                            Sc_WorkshopKB.Dispose();
                             break;
                         }
                     case "sc_workprocreport_new":                           //工序产量
@@ -153,36 +166,42 @@ namespace MELROZA
                         {
                             Kanban.Sc_BRFHKB Sc_BRFHKB = new Kanban.Sc_BRFHKB();
                             Sc_BRFHKB.ShowDialog();
+                            Sc_BRFHKB.Dispose();
                             break;
                         }
                     case "sc_brslkb":                                      //不良数量看板
                         {
                             Kanban.Sc_BRSLKB Sc_BRSLKB = new Kanban.Sc_BRSLKB();
                             Sc_BRSLKB.ShowDialog();
+                            Sc_BRSLKB.Dispose();
                             break;
                         }
                     case "sc_bjqlfxb":
                         {
                             Kanban.Sc_BJQLFXB Sc_BJQLFXB = new Kanban.Sc_BJQLFXB();
                             Sc_BJQLFXB.ShowDialog();
+                            Sc_BJQLFXB.Dispose();
                             break;
                         }
                     case "sc_hzqlcgkb":                                      //后制缺料采购看板
                         {
                             Kanban.Sc_HZQLCGKB Sc_HZQLCGKB = new Kanban.Sc_HZQLCGKB();
                             Sc_HZQLCGKB.ShowDialog();
+                            Sc_HZQLCGKB.Dispose();
                             break;
                         }
                     case "cg_poorderovertimestatusreport":                  //供应商超期送货看板
                         {
                             Kanban.Cg_POOrderOverTimeStatusReport Cg_POOrderOverTimeStatusReport = new Kanban.Cg_POOrderOverTimeStatusReport();
                             Cg_POOrderOverTimeStatusReport.ShowDialog();
+                            Cg_POOrderOverTimeStatusReport.Dispose();
                             break;
                         }
                     case "kf_icinventorystatusreport":                  //物料超期库存看板
                         {
                             Kanban.Kf_ICInventoryStatusReport Kf_ICInventoryStatusReport = new Kanban.Kf_ICInventoryStatusReport();
                             Kf_ICInventoryStatusReport.ShowDialog();
+                            Kf_ICInventoryStatusReport.Dispose();
                             break;
                         }
                 };
@@ -299,6 +318,7 @@ namespace MELROZA
                         {
                             BLL.Xt_User xt_user = new BLL.Xt_User();
                             xt_user.ShowDialog();
+                            xt_user.Dispose();
                             break;
                         }
                     case "xt_accountperiod":                              //会计期间
@@ -329,6 +349,7 @@ namespace MELROZA
                         {
                             BLL.Gy_UserByOrgRelation gy_userbyorgrelation = new BLL.Gy_UserByOrgRelation();
                             gy_userbyorgrelation.ShowDialog();
+                            gy_userbyorgrelation.Dispose();
                             break;
                         }
                     case "gy_dataintmp":                        //数据录入模板
@@ -423,6 +444,7 @@ namespace MELROZA
                         {
                             DBUtility.Xt_CheckFlow Xt_CheckFlow = new DBUtility.Xt_CheckFlow();
                             Xt_CheckFlow.ShowDialog();
+                            Xt_CheckFlow.Dispose();
                             break;
                         }
                     case "xt_checkflowlist":                            //签核设置
@@ -475,6 +497,7 @@ namespace MELROZA
                             BaseSet.Gy_QCCheckProject Gy_QCCheckProject = new BaseSet.Gy_QCCheckProject();
                             Gy_QCCheckProject.BillStatus = ClsPub.Enum_BillStatus.New;
                             Gy_QCCheckProject.ShowDialog();
+                            Gy_QCCheckProject.Dispose();
                             break;
                         }
                     case "gy_qccheckprojectlist":                            //品质检验设置
@@ -498,6 +521,7 @@ namespace MELROZA
                             WorkM.QC_POStockInCheckBill QC_POStockInCheckBill = new WorkM.QC_POStockInCheckBill();
                             QC_POStockInCheckBill.BillStatus = ClsPub.Enum_BillStatus.New;
                             QC_POStockInCheckBill.ShowDialog();
+                            QC_POStockInCheckBill.Dispose();
                             break;
                         }
                     case "qc_postockincheckbilllist":                         //入库检验单
@@ -521,6 +545,7 @@ namespace MELROZA
                             WorkM.QC_LastPieceCheckBill QC_LastPieceCheckBill = new WorkM.QC_LastPieceCheckBill();
                             QC_LastPieceCheckBill.BillStatus = ClsPub.Enum_BillStatus.New;
                             QC_LastPieceCheckBill.ShowDialog();
+                            QC_LastPieceCheckBill.Dispose();
                             break;
                         }
 
@@ -545,6 +570,7 @@ namespace MELROZA
                             WorkM.QC_OutCompCheckBill QC_OutCompCheckBill = new WorkM.QC_OutCompCheckBill();
                             QC_OutCompCheckBill.BillStatus = ClsPub.Enum_BillStatus.New;
                             QC_OutCompCheckBill.ShowDialog();
+                            QC_OutCompCheckBill.Dispose();
                             break;
                         }
                     case "qc_outcompcheckbilllist":                              //外协完结检验单
@@ -568,6 +594,7 @@ namespace MELROZA
                             WorkM.QC_ProcessCheckBill QC_ProcessCheckBill = new WorkM.QC_ProcessCheckBill();
                             QC_ProcessCheckBill.BillStatus = ClsPub.Enum_BillStatus.New;
                             QC_ProcessCheckBill.ShowDialog();
+                            QC_ProcessCheckBill.Dispose();
                             break;
                         }
 
@@ -584,6 +611,7 @@ namespace MELROZA
                             WorkM.QC_FirstPieceCheckBill QC_FirstPieceCheckBill = new WorkM.QC_FirstPieceCheckBill();
                             QC_FirstPieceCheckBill.BillStatus = ClsPub.Enum_BillStatus.New;
                             QC_FirstPieceCheckBill.ShowDialog();
+                            QC_FirstPieceCheckBill.Dispose();
                             break;
                         }
 
@@ -600,6 +628,7 @@ namespace MELROZA
                             WorkM.QC_PatrolProcCheckBill QC_PatrolProcCheckBill = new WorkM.QC_PatrolProcCheckBill();
                             QC_PatrolProcCheckBill.BillStatus = ClsPub.Enum_BillStatus.New;
                             QC_PatrolProcCheckBill.ShowDialog();
+                            QC_PatrolProcCheckBill.Dispose();
                             break;
                         }
 
@@ -616,6 +645,7 @@ namespace MELROZA
                             WorkM.QC_ProdReportCheckBill QC_ProdReportCheckBill = new WorkM.QC_ProdReportCheckBill();
                             QC_ProdReportCheckBill.BillStatus = ClsPub.Enum_BillStatus.New;
                             QC_ProdReportCheckBill.ShowDialog();
+                            QC_ProdReportCheckBill.Dispose();
                             break;
                         }
 
@@ -683,6 +713,7 @@ namespace MELROZA
                         {
                             BLL.Xt_User xt_user = new BLL.Xt_User();
                             xt_user.ShowDialog();
+                            xt_user.Dispose();
                             break;
                         }
                     case "xt_accountperiod":                              //会计期间
@@ -746,6 +777,7 @@ namespace MELROZA
                         {
                             DBUtility.Xt_CheckFlow Xt_CheckFlow = new DBUtility.Xt_CheckFlow();
                             Xt_CheckFlow.ShowDialog();
+                            Xt_CheckFlow.Dispose();
                             break;
                         }
                     case "xt_checkflowlist":                            //签核设置
@@ -778,6 +810,7 @@ namespace MELROZA
                             Xs_SellPlanExecuteBill.BillStatus = ClsPub.Enum_BillStatus.New;
                             Xs_SellPlanExecuteBill.ModCaption = gnmc;
                             Xs_SellPlanExecuteBill.ShowDialog();
+                            Xs_SellPlanExecuteBill.Dispose();
                             break;
                         }
                     case "xs_sellplanexecutebilllist":                         //销售订单执行

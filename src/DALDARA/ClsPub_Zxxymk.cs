@@ -45,6 +45,7 @@ namespace MELROZA
                         fXs_SendGoodsPlan.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
                         fXs_SendGoodsPlan.ModCaption = gnmc;
                         fXs_SendGoodsPlan.ShowDialog();
+                        fXs_SendGoodsPlan.Dispose();
                         break;
 
                     //销售管理->销售送货需求修改
@@ -61,6 +62,7 @@ namespace MELROZA
                         fSc_ProcessPlan.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
                         fSc_ProcessPlan.ModCaption = gnmc;
                         fSc_ProcessPlan.ShowDialog();
+                        fSc_ProcessPlan.Dispose();
                         break;
                         
                     //计划管理->工艺计划管理
@@ -86,6 +88,7 @@ namespace MELROZA
                         APSM.Sc_ICMOSortCloseBill fSc_ICMOSortCloseBill = new APSM.Sc_ICMOSortCloseBill();
                         fSc_ICMOSortCloseBill.ModCaption = gnmc;
                         fSc_ICMOSortCloseBill.ShowDialog();
+                        fSc_ICMOSortCloseBill.Dispose();
                         break;
 
                     //生产排序->超时报警
@@ -111,6 +114,7 @@ namespace MELROZA
                         fGy_RoutingBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
                         fGy_RoutingBill.ModCaption = gnmc;
                         fGy_RoutingBill.ShowDialog();
+                        fGy_RoutingBill.Dispose();
                         break;
 
                     //生产管理->生产订单排序单
@@ -193,6 +197,7 @@ namespace MELROZA
                         fSc_ICMOReportBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
                         fSc_ICMOReportBill.ModCaption = gnmc;
                         fSc_ICMOReportBill.ShowDialog();
+                        fSc_ICMOReportBill.Dispose();
                         break;
 
                     //生产作业->生产报工管理
@@ -210,6 +215,7 @@ namespace MELROZA
                         fSc_ICMOPauseBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
                         fSc_ICMOPauseBill.ModCaption = gnmc;
                         fSc_ICMOPauseBill.ShowDialog();
+                        fSc_ICMOPauseBill.Dispose();
                         break;
 
                     //生产作业->生产暂停管理
@@ -253,6 +259,7 @@ namespace MELROZA
                         fSc_WorkStopBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
                         fSc_WorkStopBill.ModCaption = gnmc;
                         fSc_WorkStopBill.ShowDialog();
+                        fSc_WorkStopBill.Dispose();
                         break;
                     //生产管理->停工待料管理
                     case "sc_workstopbilllist":
@@ -287,6 +294,7 @@ namespace MELROZA
                     case "sb_equipconkbookbill":
                         EAM.Sb_EquipConkBookBill fSb_EquipRepairRequestBill = new EAM.Sb_EquipConkBookBill();
                         fSb_EquipRepairRequestBill.ShowDialog();
+                        fSb_EquipRepairRequestBill.Dispose();
                         break;
 
                     //设备管理->设备安装保养(列表)
@@ -301,6 +309,7 @@ namespace MELROZA
                     case "sb_equiprepairworkbill":
                         EAM.Sb_EquipRepairWorkBill fSb_EquipRepairWorkBill = new EAM.Sb_EquipRepairWorkBill();
                         fSb_EquipRepairWorkBill.ShowDialog();
+                        fSb_EquipRepairWorkBill.Dispose();
                         break;
 
                     //设备管理->设备维修工单(列表)
@@ -315,6 +324,7 @@ namespace MELROZA
                     case "sb_equiprepairrequestbill":
                         EAM.Sb_EquipRepairRequestBill fSb_EquipRepairRequestBill1 = new EAM.Sb_EquipRepairRequestBill();
                         fSb_EquipRepairRequestBill1.ShowDialog();
+                        fSb_EquipRepairRequestBill1.Dispose();
                         break;
 
                     //设备管理->设备维修申请(列表)
@@ -329,6 +339,7 @@ namespace MELROZA
                     case "sb_equipdotcheckbill":
                         EAM.Sb_EquipDotCheckBill fSb_EquipDotCheckBill = new EAM.Sb_EquipDotCheckBill();
                         fSb_EquipDotCheckBill.ShowDialog();
+                        fSb_EquipDotCheckBill.Dispose();
                         break;
 
                     //设备管理->设备点检记录(列表)
@@ -343,6 +354,7 @@ namespace MELROZA
                     case "sb_equipdotcheckplanbill":
                         EAM.Sb_EquipDotCheckPlanBill fSb_EquipDotCheckPlanBill = new EAM.Sb_EquipDotCheckPlanBill();
                         fSb_EquipDotCheckPlanBill.ShowDialog();
+                        fSb_EquipDotCheckPlanBill.Dispose();
                         break;
 
                     //设备管理->设备点检计划(列表)
@@ -357,6 +369,7 @@ namespace MELROZA
                     case "sb_equiplubricatebill":
                         EAM.Sb_EquipLubricateBill fSb_EquipLubricateBill = new EAM.Sb_EquipLubricateBill();
                         fSb_EquipLubricateBill.ShowDialog();
+                        fSb_EquipLubricateBill.Dispose();
                         break;
 
                     //设备管理->设备润滑记录(列表)
@@ -371,6 +384,7 @@ namespace MELROZA
                     case "sb_equiplubricateplanbill":
                         EAM.Sb_EquipLubricatePlanBill fSb_EquipLubricatePlanBill = new EAM.Sb_EquipLubricatePlanBill();
                         fSb_EquipLubricatePlanBill.ShowDialog();
+                        fSb_EquipLubricatePlanBill.Dispose();
                         break;
 
                     //设备管理->设备润滑计划(列表)
@@ -385,6 +399,7 @@ namespace MELROZA
                     case "sb_equipmaintainbill":
                         EAM.Sb_EquipMaintainBill fSb_EquipMaintainBill = new EAM.Sb_EquipMaintainBill();
                         fSb_EquipMaintainBill.ShowDialog();
+                        fSb_EquipMaintainBill.Dispose();
                         break;
 
                     //设备管理->设备保养记录(列表)
@@ -399,6 +414,7 @@ namespace MELROZA
                     case "sb_equipmaintainplanbill":
                         EAM.Sb_EquipMaintainPlanBill fSb_EquipMaintainPlanBill = new EAM.Sb_EquipMaintainPlanBill();
                         fSb_EquipMaintainPlanBill.ShowDialog();
+                        fSb_EquipMaintainPlanBill.Dispose();
                         break;
 
                     //设备管理->设备保养计划(列表)
@@ -413,6 +429,7 @@ namespace MELROZA
                     case "sb_equiprepaircheckbill":
                         EAM.Sb_EquipRepairCheckBill fSb_EquipRepairCheckBill = new EAM.Sb_EquipRepairCheckBill();
                         fSb_EquipRepairCheckBill.ShowDialog();
+                        fSb_EquipRepairCheckBill.Dispose();
                         break;
 
                     //设备管理->设备维修检验(列表)
@@ -427,6 +444,7 @@ namespace MELROZA
                     case "sb_equiprepairsendworkbill":
                         EAM.Sb_EquipRepairSendWorkBill fSb_EquipRepairSendWorkBill = new EAM.Sb_EquipRepairSendWorkBill();
                         fSb_EquipRepairSendWorkBill.ShowDialog();
+                        fSb_EquipRepairSendWorkBill.Dispose();
                         break;
 
                     //设备管理->设备维修派工(列表)

@@ -214,6 +214,7 @@ namespace MELROZA
                         {
                             PlanM.Gy_ICBomBill fm = new PlanM.Gy_ICBomBill();
                             fm.ShowDialog();
+                            fm.Dispose();
 
                         }
                         break;
@@ -990,6 +991,7 @@ namespace MELROZA
                         {
                             PlanM.Gy_RoutingBill fm = new PlanM.Gy_RoutingBill();
                             fm.ShowDialog();
+                            fm.Dispose();
                         }
                         break;
 
@@ -1008,6 +1010,7 @@ namespace MELROZA
                         {
                           BaseSet.Xt_UserRelationSupplier fm = new BaseSet.Xt_UserRelationSupplier();
                           fm.ShowDialog();
+                          fm.Dispose();
                         }
                         break;
 
@@ -1156,6 +1159,7 @@ namespace MELROZA
                         {
                           BaseSet.Gy_UserMaterRelation fm = new BaseSet.Gy_UserMaterRelation();
                           fm.ShowDialog();  
+                          fm.Dispose();
                         }
                         break;
 
@@ -1174,6 +1178,7 @@ namespace MELROZA
                         {
                             BaseSet.Gy_UserCustomerRelation fm = new BaseSet.Gy_UserCustomerRelation();
                             fm.ShowDialog();
+                            fm.Dispose();
                         }
                         break;
 
@@ -1192,6 +1197,7 @@ namespace MELROZA
                         {
                             BaseSet.Gy_UserDeptRelation fm = new BaseSet.Gy_UserDeptRelation();
                             fm.ShowDialog();  
+                            fm.Dispose();
                         }
                         break;
 
@@ -1210,6 +1216,7 @@ namespace MELROZA
                         {
                             BaseSet.Gy_UserGroupRelation fm = new BaseSet.Gy_UserGroupRelation();
                             fm.ShowDialog();  
+                            fm.Dispose();
                         }
                         break;
 
@@ -1228,6 +1235,7 @@ namespace MELROZA
                         {
                             BaseSet.Gy_UserStockRelation fm = new BaseSet.Gy_UserStockRelation();
                             fm.ShowDialog();  
+                            fm.Dispose();
                         }
                         break;
 

@@ -27,6 +27,7 @@
                         {
                             Pay_DuSubsidyItemBill_KS oObj = new Pay_DuSubsidyItemBill_KS();
                             oObj.ShowDialog();
+                            oObj.Dispose();
                         }
                         break;
                     case "pay_worktimessumquerybilllist":  //考勤计算汇总查寻(S3)
@@ -41,24 +42,28 @@
                         {
                             Pay_SingleBalBill_Enter oObj = new Pay_SingleBalBill_Enter();
                             oObj.ShowDialog();
+                            oObj.Dispose();
                         }
                         break;
                      case "pay_singlebalbill_ks":  //外协工序加工工资输入(S3)
                         {
                             Pay_SingleBalBill_KS oObj = new Pay_SingleBalBill_KS();
                             oObj.ShowDialog();
+                            oObj.Dispose();
                         }
                         break;
                      case "pay_singlebalbill_yr":  //外协工序加工工资输入(S3)
                         {
                             Pay_SingleBalBill_YR oObj = new Pay_SingleBalBill_YR();
                             oObj.ShowDialog();
+                            oObj.Dispose();
                         }
                         break;
                      case "pay_outapplybill":  //加班申请表(S1)
                         {
                             Pay_OutApplyBill oObj = new Pay_OutApplyBill();
                             oObj.ShowDialog();
+                            oObj.Dispose();
                         }
                         break;
                     case "pay_outapplybilllist":  //加班申请表(S1)
@@ -81,6 +86,7 @@
                         {
                             Pay_OverApplyBill oObj = new Pay_OverApplyBill();
                             oObj.ShowDialog();
+                            oObj.Dispose();
                         }
                         break;
                     case "pay_overapplybilllist":  //请假申请表(S1)
@@ -103,6 +109,7 @@
                         {
                             HR_EmpEngageRequestBill oObj = new HR_EmpEngageRequestBill();
                             oObj.ShowDialog();
+                            oObj.Dispose();
                         }
                         break;
                     case "hr_empengagerequestbilllist":  //员工聘用申请表[清] (S1)
@@ -117,6 +124,7 @@
                         {
                             HR_EmpDimissionBill oObj = new HR_EmpDimissionBill();
                             oObj.ShowDialog();
+                            oObj.Dispose();
                         }
                         break;
                     case "hr_empdimissionbilllist":  //解除聘用(S2)
@@ -131,6 +139,7 @@
                         {
                             Pay_SubsidyChangeBill oObj = new Pay_SubsidyChangeBill();
                             oObj.ShowDialog();
+                            oObj.Dispose();
                         }
                         break;
                     case "pay_subsidychangebilllist":  //补贴变更(S2)
@@ -161,6 +170,7 @@
                         {
                             Pay_DuSubsidyItemBill oObj = new Pay_DuSubsidyItemBill();
                             oObj.ShowDialog();
+                            oObj.Dispose();
                         }
                         break;
                     case "hr_empchangebillquery":  //员工异动管理[清] (S2)
@@ -183,6 +193,7 @@
                         {
                             Pay_ProcPriceRequestBill oObj = new Pay_ProcPriceRequestBill();
                             oObj.ShowDialog();
+                            oObj.Dispose();
                         }
                         break;
                     case "pay_worktimesbilllist":  //通知单 (S3)
@@ -197,6 +208,7 @@
                         {
                             Pay_WorkTimesBill oObj = new Pay_WorkTimesBill();
                             oObj.ShowDialog();
+                            oObj.Dispose();
                         }
                         break;
                     case "pay_paymentbilllist":  //计件汇总单(S3)
@@ -227,6 +239,7 @@
                         {
                             Pay_GroupBalBill oObj = new Pay_GroupBalBill();
                             oObj.ShowDialog();
+                            oObj.Dispose();
                         }
                         break;
                     case "pay_errworktimesrequestbilllist":  //出勤异常申诉单(S3)
@@ -241,6 +254,7 @@
                         {
                             Pay_ErrWorkTimesRequestBill oObj = new Pay_ErrWorkTimesRequestBill();
                             oObj.ShowDialog();
+                            oObj.Dispose();
                         }
                         break;
                     case "pay_getneedcheckerrworktimessendbilllist":   //非正常出勤处理单
@@ -263,6 +277,7 @@
                         {
                             Pay_ErrWorkTimesSendBill oObj = new Pay_ErrWorkTimesSendBill();
                             oObj.ShowDialog();
+                            oObj.Dispose();
                         }
                         break;
                     case "pay_singlebalbilllist":  //外协工序加工工资输入(S3)
@@ -277,6 +292,7 @@
                         {
                             Pay_SingleBalBill oObj = new Pay_SingleBalBill();
                             oObj.ShowDialog();
+                            oObj.Dispose();
                         }
                         break;
                     case "pay_monthicmostocksumbilllist":  //报工月结(S3)
@@ -291,6 +307,7 @@
                         {
                             Pay_MonthICMOStockSumBill oObj = new Pay_MonthICMOStockSumBill();
                             oObj.ShowDialog();
+                            oObj.Dispose();
                         }
                         break;
                     case "pay_sumbalbilllist":  //加工单汇总结算(S3)
@@ -305,6 +322,7 @@
                         {
                             Pay_SumBalBill oObj = new Pay_SumBalBill();
                             oObj.ShowDialog();
+                            oObj.Dispose();
                         }
                         break;
                     case "pay_empinitchangebilllist":  //员工初始信息异动(S2)
@@ -319,6 +337,7 @@
                         {
                             Pay_EmpInitChangeBill oObj = new Pay_EmpInitChangeBill();
                             oObj.ShowDialog();
+                            oObj.Dispose();
                         }
                         break;
                     case "pay_otherbalbilllist":  //其他人工结算(S2)
@@ -333,6 +352,7 @@
                         {
                             Pay_OtherBalBill oObj = new Pay_OtherBalBill();
                             oObj.ShowDialog();
+                            oObj.Dispose();
                         }
                         break;
                     case "hr_empchangebilllist":  //员工转正(S2)
@@ -348,6 +368,7 @@
                             HR_EmpChangeBill oObj = new HR_EmpChangeBill();
                             oObj.BillStatus = ClsPub.Enum_BillStatus.New;
                             oObj.ShowDialog();
+                            oObj.Dispose();
                         }
                         break;
                     case "pay_periodinfoset":  //计时工资期间(S1)

@@ -17,6 +17,7 @@ namespace MELROZA
                             fm_Xs_SellPlanExecuteBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.白坯保存;
                             fm_Xs_SellPlanExecuteBill.ModCaption = gnmc;
                             fm_Xs_SellPlanExecuteBill.ShowDialog();
+                            fm_Xs_SellPlanExecuteBill.Dispose();
                         }
                         break;
                     case "xs_sellplanexecutebilllist":
@@ -37,6 +38,7 @@ namespace MELROZA
                             WarM.Kf_SellOutBill fm_Kf_SellOutBill = new WarM.Kf_SellOutBill();
                             fm_Kf_SellOutBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.白坯保存;
                             fm_Kf_SellOutBill.ShowDialog();
+                            fm_Kf_SellOutBill.Dispose();
                         }
                         break;
                     case "xs_sellplanbilllist":
@@ -50,6 +52,7 @@ namespace MELROZA
                             SelM.Xs_SellPlanBill fm_Xs_SellPlanBill = new SelM.Xs_SellPlanBill();
                             fm_Xs_SellPlanBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.白坯保存;
                             fm_Xs_SellPlanBill.ShowDialog();
+                            fm_Xs_SellPlanBill.Dispose();
                         }
                         break;
                     case "xs_contractbilllist":
@@ -63,6 +66,7 @@ namespace MELROZA
                             SelM.Xs_ContractBill fm_Xs_ContractBill = new SelM.Xs_ContractBill();
                             fm_Xs_ContractBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.白坯保存;
                             fm_Xs_ContractBill.ShowDialog();
+                            fm_Xs_ContractBill.Dispose();
                         }
                         break;
                     case "xs_seorderbilllist":
@@ -76,6 +80,7 @@ namespace MELROZA
                             SelM.Xs_SeOrderBill fm_Xs_SeOrderBill = new SelM.Xs_SeOrderBill();
                             fm_Xs_SeOrderBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.白坯保存;
                             fm_Xs_SeOrderBill.ShowDialog();
+                            fm_Xs_SeOrderBill.Dispose();
                         }
                         break;
                     case "xs_seoutstockbilllist":
@@ -89,6 +94,7 @@ namespace MELROZA
                             SelM.Xs_SeOutStockBill fm_Xs_SeOutStockBill = new SelM.Xs_SeOutStockBill();
                             fm_Xs_SeOutStockBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.白坯保存;
                             fm_Xs_SeOutStockBill.ShowDialog();
+                            fm_Xs_SeOutStockBill.Dispose();
                         }
                         break;
                     case "xs_seoutstockbackbilllist":
@@ -101,6 +107,7 @@ namespace MELROZA
                         {
                             SelM.Xs_SeOutStockBackBill fm_Xs_SeOutStockBackBill = new SelM.Xs_SeOutStockBackBill();
                             fm_Xs_SeOutStockBackBill.ShowDialog();
+                            fm_Xs_SeOutStockBackBill.Dispose();
                         }
                         break;
                     case "xs_invoicebilllist":
@@ -114,6 +121,7 @@ namespace MELROZA
                             SelM.Xs_InvoiceBill fm_Xs_InvoiceBill = new SelM.Xs_InvoiceBill();
                             fm_Xs_InvoiceBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.白坯保存;
                             fm_Xs_InvoiceBill.ShowDialog();
+                            fm_Xs_InvoiceBill.Dispose();
                         }
                         break;
                     case "xs_invoicespecbilllist":
@@ -127,6 +135,7 @@ namespace MELROZA
                             SelM.Xs_InvoiceSpecBill fm_Xs_InvoiceSpecBill = new SelM.Xs_InvoiceSpecBill();
                             fm_Xs_InvoiceSpecBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.白坯保存;
                             fm_Xs_InvoiceSpecBill.ShowDialog();
+                            fm_Xs_InvoiceSpecBill.Dispose();
                         }
                         break;
                 }
@@ -190,6 +199,7 @@ namespace MELROZA
                             fm_Gy_RoutingBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.白坯保存;
                             fm_Gy_RoutingBill.ModCaption = gnmc;
                             fm_Gy_RoutingBill.ShowDialog();
+                            fm_Gy_RoutingBill.Dispose();
                         }
                         break;
                     case "gy_routingbilllist":
@@ -205,6 +215,7 @@ namespace MELROZA
                             fm_Gy_ICBomBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.白坯保存;
                             fm_Gy_ICBomBill.ModCaption = gnmc;
                             fm_Gy_ICBomBill.ShowDialog();
+                            fm_Gy_ICBomBill.Dispose();
                         }
                         break;
                     case "gy_icbombilllist":

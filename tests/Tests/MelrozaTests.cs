@@ -35,6 +35,7 @@ namespace Tests
             { "cg001", "cg_contractbilllist", "ProM.Cg_ContractBillList" },
             { "xs002", "xs_sellplanexecutebilllist", "SelM.Xs_SellPlanExecuteBillList" },
             { "kq001", "oa_empmessagebillmod", "OAM.OA_EmpMessageBillMod" },
+            { "mak001", "oa_empmessagebillmod", "OAM.OA_EmpMessageBillMod" },
             { "mj003", "sc_mouldworkcostreport_sum", "EAM.Sc_MouldWorkCostReport_Sum" },
             { "pz002", "gy_qccheckprojectlist", "BaseSet.Gy_QCCheckProjectList" },
         };
@@ -135,6 +136,7 @@ namespace Tests
             Assert.IsType<SCM.Sup_EvaluateBill>(dialog);
             Assert.Equal(ClsPub.Enum_BillStatus.单据新增, ((Frm_Base)dialog).BillStatus);
             Assert.Equal("供方评估单", dialog.Text);
+            Assert.True(dialog.IsDisposed);
             Assert.Empty(m.MdiChildren);
             m.Close();
         }
@@ -154,7 +156,7 @@ namespace Tests
         public void ZxxymkRoutesEachSystem()
         {
             MDIMain m = Main();
-            // 窗口太窄，18 个系统排不进一行：每个系统仍要显示
+            // 窗口太窄，19 个系统排不进一行：每个系统仍要显示
             m.WindowState = FormWindowState.Normal;
             m.Width = 400;
             Assert.All(m.MainMenuStrip.Items.Cast<ToolStripItem>(), s => Assert.True(s.Visible, s.Name));

@@ -63,6 +63,7 @@ namespace MELROZA
                         frmSup_EvaluateBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.单据新增;
                         frmSup_EvaluateBill.ModCaption = gnmc;
                         frmSup_EvaluateBill.ShowDialog();
+                        frmSup_EvaluateBill.Dispose();
                         break;
                     case "sup_evaluatebilllist":
                         SCM.Sup_EvaluateBillList frmSup_EvaluateBillList = new SCM.Sup_EvaluateBillList();
@@ -76,6 +77,7 @@ namespace MELROZA
                         frmSup_EvaluateSchemeBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.单据新增;
                         frmSup_EvaluateSchemeBill.ModCaption = gnmc;
                         frmSup_EvaluateSchemeBill.ShowDialog();
+                        frmSup_EvaluateSchemeBill.Dispose();
                         break;
                     case "sup_evaluateschemebilllist":
                         SCM.Sup_EvaluateSchemeBillList frmSup_EvaluateSchemeBillList = new SCM.Sup_EvaluateSchemeBillList();
@@ -89,6 +91,7 @@ namespace MELROZA
                         frmSup_SampleRequestBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.单据新增;
                         frmSup_SampleRequestBill.ModCaption = gnmc;
                         frmSup_SampleRequestBill.ShowDialog();
+                        frmSup_SampleRequestBill.Dispose();
                         break;
                     case "sup_samplerequestbilllist":
                         SCM.Sup_SampleRequestBillList frmSup_SampleRequestBillList = new SCM.Sup_SampleRequestBillList();
@@ -102,6 +105,7 @@ namespace MELROZA
                         frmSup_SampleTestBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.单据新增;
                         frmSup_SampleTestBill.ModCaption = gnmc;
                         frmSup_SampleTestBill.ShowDialog();
+                        frmSup_SampleTestBill.Dispose();
                         break;
                     case "sup_sampletestbilllist":
                         SCM.Sup_SampleTestBillList frmSup_SampleTestBillList = new SCM.Sup_SampleTestBillList();
@@ -115,6 +119,7 @@ namespace MELROZA
                         frmSup_SampleTestRequestBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.单据新增;
                         frmSup_SampleTestRequestBill.ModCaption = gnmc;
                         frmSup_SampleTestRequestBill.ShowDialog();
+                        frmSup_SampleTestRequestBill.Dispose();
                         break;
                     case "sup_sampletestrequestbilllist":
                         SCM.Sup_SampleTestRequestBillList frmSup_SampleTestRequestBillList = new SCM.Sup_SampleTestRequestBillList();
@@ -128,6 +133,7 @@ namespace MELROZA
                         frmSup_SupplyFile.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.单据新增;
                         frmSup_SupplyFile.ModCaption = gnmc;
                         frmSup_SupplyFile.ShowDialog();
+                        frmSup_SupplyFile.Dispose();
                         break;
                     case "sup_supplyfilelist":
                         SCM.Sup_SupplyFileList frmSup_SupplyFileList = new SCM.Sup_SupplyFileList();
@@ -141,6 +147,7 @@ namespace MELROZA
                         frmSup_AskPriceBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.单据新增;
                         frmSup_AskPriceBill.ModCaption = gnmc;
                         frmSup_AskPriceBill.ShowDialog();
+                        frmSup_AskPriceBill.Dispose();
                         break;
                     case "sup_askpricebilllist":
                         SCM.Sup_AskPriceBillList frmSup_AskPriceBillList = new SCM.Sup_AskPriceBillList();
@@ -154,6 +161,7 @@ namespace MELROZA
                         frmSup_QuotePriceBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.单据新增;
                         frmSup_QuotePriceBill.ModCaption = gnmc;
                         frmSup_QuotePriceBill.ShowDialog();
+                        frmSup_QuotePriceBill.Dispose();
                         break;
                     case "sup_quotepricebilllist":
                         SCM.Sup_QuotePriceBillList frmSup_QuotePriceBillList = new SCM.Sup_QuotePriceBillList();
@@ -167,6 +175,7 @@ namespace MELROZA
                         frmSup_SupplyRequtBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.单据新增;
                         frmSup_SupplyRequtBill.ModCaption = gnmc;
                         frmSup_SupplyRequtBill.ShowDialog();
+                        frmSup_SupplyRequtBill.Dispose();
                         break;
                     case "sup_supplyrequtbilllist":
                         SCM.Sup_SupplyRequtBillList frmSup_SupplyRequtBillList = new SCM.Sup_SupplyRequtBillList();
@@ -199,6 +208,7 @@ namespace MELROZA
                         frmXs_SellPlanExecuteBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.单据新增;
                         frmXs_SellPlanExecuteBill.ModCaption = gnmc;
                         frmXs_SellPlanExecuteBill.ShowDialog();
+                        frmXs_SellPlanExecuteBill.Dispose();
                         break;
                     case "xs_sellplanexecutebilllist":
                         SelM.Xs_SellPlanExecuteBillList frmXs_SellPlanExecuteBillList = new SelM.Xs_SellPlanExecuteBillList();

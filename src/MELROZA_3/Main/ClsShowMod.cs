@@ -22,30 +22,52 @@ namespace MELROZA
                 switch (gnsy.ToLower())
                 {
                     case "frm_messetini":
-                        new Kanban.Frm_MESSetIni().ShowDialog();
+                        using (Form frmDialog = new Kanban.Frm_MESSetIni())
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "kb_workshopprodprocessratereport":
-                        new Kanban.KB_WorkShopProdprocessRateReport().ShowDialog();
+                        using (Form frmDialog = new Kanban.KB_WorkShopProdprocessRateReport())
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "kb_workshopprodplanreport":
-                        new Kanban.KB_WorkShopProdPlanReport().ShowDialog();
+                        using (Form frmDialog = new Kanban.KB_WorkShopProdPlanReport())
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "kb_poorderfinishdatereport":
-                        new Kanban.KB_POOrderFinishDateReport().ShowDialog();
+                        using (Form frmDialog = new Kanban.KB_POOrderFinishDateReport())
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "kb_seordersendgoodsreport":
-                        new Kanban.KB_SEOrderSendGoodsReport().ShowDialog();
+                        using (Form frmDialog = new Kanban.KB_SEOrderSendGoodsReport())
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "kb_workplananddonereport":
-                        new Kanban.KB_WorkPlanAndDoneReport().ShowDialog();
+                        using (Form frmDialog = new Kanban.KB_WorkPlanAndDoneReport())
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "kb_kanbanplayset":
-                        new BLL.KB_KanbanPlaySet().ShowDialog();
+                        using (Form frmDialog = new BLL.KB_KanbanPlaySet())
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "qc_nopassprodcheckbill":
                         QC_NoPassProdCheckBill qC_NoPassProdCheckBill = new QC_NoPassProdCheckBill();
                         qC_NoPassProdCheckBill.BillStatus = ClsPub.Enum_BillStatus.增加;
                         qC_NoPassProdCheckBill.ShowDialog();
+                        qC_NoPassProdCheckBill.Dispose();
                         break;
                     case "qc_nopassprodcheckbilllist":
                         QC_NoPassProdCheckBillList qC_NoPassProdCheckBillList = new QC_NoPassProdCheckBillList();
@@ -60,10 +82,13 @@ namespace MELROZA
                         mDIMain.AddTabPage(qC_NoPassProdCheckBillQuery);
                         break;
                     case "sc_checktoolscheckstockbill":
-                        new Sc_CheckToolsCheckStockBill
+                        using (Form frmDialog = new Sc_CheckToolsCheckStockBill
                         {
                             BillStatus = ClsPub.Enum_BillStatus.增加
-                        }.ShowDialog();
+                        })
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_checktoolscheckstockbilllist":
                         Sc_CheckToolsCheckStockBillList sc_CheckToolsCheckStockBillList = new Sc_CheckToolsCheckStockBillList();
@@ -78,10 +103,13 @@ namespace MELROZA
                         mDIMain.AddTabPage(sc_CheckToolsCheckStockBillQuery);
                         break;
                     case "sc_checktoolsinbill":
-                        new Sc_CheckToolsInBill
+                        using (Form frmDialog = new Sc_CheckToolsInBill
                         {
                             BillStatus = ClsPub.Enum_BillStatus.增加
-                        }.ShowDialog();
+                        })
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_checktoolsinbilllist":
                         Sc_CheckToolsInBillList sc_CheckToolsInBillList = new Sc_CheckToolsInBillList();
@@ -96,10 +124,13 @@ namespace MELROZA
                         mDIMain.AddTabPage(sc_CheckToolsInBillQuery);
                         break;
                     case "sc_checktoolsmovebill":
-                        new Sc_CheckToolsMoveBill
+                        using (Form frmDialog = new Sc_CheckToolsMoveBill
                         {
                             BillStatus = ClsPub.Enum_BillStatus.增加
-                        }.ShowDialog();
+                        })
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_checktoolsmovebilllist":
                         Sc_CheckToolsMoveBillList sc_CheckToolsMoveBillList = new Sc_CheckToolsMoveBillList();
@@ -114,10 +145,13 @@ namespace MELROZA
                         mDIMain.AddTabPage(sc_CheckToolsMoveBillQuery);
                         break;
                     case "gy_checktoolsfilemain":
-                        new Gy_CheckToolsFileMain
+                        using (Form frmDialog = new Gy_CheckToolsFileMain
                         {
                             BillStatus = ClsPub.Enum_BillStatus.增加
-                        }.ShowDialog();
+                        })
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "gy_checktoolsfilemainlist":
                         Gy_CheckToolsFileMainList gy_CheckToolsFileMainList = new Gy_CheckToolsFileMainList();
@@ -126,10 +160,13 @@ namespace MELROZA
                         mDIMain.AddTabPage(gy_CheckToolsFileMainList);
                         break;
                     case "sc_checktoolsmaintainrulebill":
-                        new Sc_CheckToolsMaintainRuleBill
+                        using (Form frmDialog = new Sc_CheckToolsMaintainRuleBill
                         {
                             BillStatus = ClsPub.Enum_BillStatus.增加
-                        }.ShowDialog();
+                        })
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_checktoolsmaintainrulebilllist":
                         Sc_CheckToolsMaintainRuleBillList sc_CheckToolsMaintainRuleBillList = new Sc_CheckToolsMaintainRuleBillList();
@@ -144,10 +181,13 @@ namespace MELROZA
                         mDIMain.AddTabPage(sc_CheckToolsMaintainRuleBillQuery);
                         break;
                     case "sc_checktoolsmaintainplanbill":
-                        new Sc_CheckToolsMaintainPlanBill
+                        using (Form frmDialog = new Sc_CheckToolsMaintainPlanBill
                         {
                             BillStatus = ClsPub.Enum_BillStatus.增加
-                        }.ShowDialog();
+                        })
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_checktoolsmaintainplanbilllist":
                         Sc_CheckToolsMaintainPlanBillList sc_CheckToolsMaintainPlanBillList = new Sc_CheckToolsMaintainPlanBillList();
@@ -162,10 +202,13 @@ namespace MELROZA
                         mDIMain.AddTabPage(sc_CheckToolsMaintainPlanBillQuery);
                         break;
                     case "sc_checktoolsmaintainbill":
-                        new Sc_CheckToolsMaintainBill
+                        using (Form frmDialog = new Sc_CheckToolsMaintainBill
                         {
                             BillStatus = ClsPub.Enum_BillStatus.增加
-                        }.ShowDialog();
+                        })
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_checktoolsmaintainbilllist":
                         Sc_CheckToolsMaintainBillList sc_CheckToolsMaintainBillList = new Sc_CheckToolsMaintainBillList();
@@ -180,10 +223,13 @@ namespace MELROZA
                         mDIMain.AddTabPage(sc_CheckToolsMaintainBillQuery);
                         break;
                     case "sc_checktoolsdotcheckrulebill":
-                        new Sc_CheckToolsDotCheckRuleBill
+                        using (Form frmDialog = new Sc_CheckToolsDotCheckRuleBill
                         {
                             BillStatus = ClsPub.Enum_BillStatus.增加
-                        }.ShowDialog();
+                        })
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_checktoolsdotcheckrulebilllist":
                         Sc_CheckToolsDotCheckRuleBillList sc_CheckToolsDotCheckRuleBillList = new Sc_CheckToolsDotCheckRuleBillList();
@@ -198,10 +244,13 @@ namespace MELROZA
                         mDIMain.AddTabPage(sc_CheckToolsDotCheckRuleBillQuery);
                         break;
                     case "sc_checktoolsdotcheckplanbill":
-                        new Sc_CheckToolsDotCheckPlanBill
+                        using (Form frmDialog = new Sc_CheckToolsDotCheckPlanBill
                         {
                             BillStatus = ClsPub.Enum_BillStatus.增加
-                        }.ShowDialog();
+                        })
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_checktoolsdotcheckplanbilllist":
                         Sc_CheckToolsDotCheckPlanBillList sc_CheckToolsDotCheckPlanBillList = new Sc_CheckToolsDotCheckPlanBillList();
@@ -216,10 +265,13 @@ namespace MELROZA
                         mDIMain.AddTabPage(sc_CheckToolsDotCheckPlanBillQuery);
                         break;
                     case "sc_checktoolsdotcheckbill":
-                        new Sc_CheckToolsDotCheckBill
+                        using (Form frmDialog = new Sc_CheckToolsDotCheckBill
                         {
                             BillStatus = ClsPub.Enum_BillStatus.增加
-                        }.ShowDialog();
+                        })
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_checktoolsdotcheckbilllist":
                         Sc_CheckToolsDotCheckBillList sc_CheckToolsDotCheckBillList = new Sc_CheckToolsDotCheckBillList();
@@ -234,11 +286,14 @@ namespace MELROZA
                         mDIMain.AddTabPage(sc_CheckToolsDotCheckBillQuery);
                         break;
                     case "sc_icmobill":
-                        new WorkM.Sc_ICMOBill
+                        using (Form frmDialog = new WorkM.Sc_ICMOBill
                         {
                             BillStatus = ClsPub.Enum_BillStatus.增加,
                             ModCaption = gnmc
-                        }.ShowDialog();
+                        })
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_icmobilllist":
                         WorkM.Sc_ICMOBillList sc_ICMOBillList = new WorkM.Sc_ICMOBillList();
@@ -248,11 +303,14 @@ namespace MELROZA
                         mDIMain.AddTabPage(sc_ICMOBillList);
                         break;
                     case "sc_icmoreportbill":
-                        new WorkM.Sc_ICMOReportBill
+                        using (Form frmDialog = new WorkM.Sc_ICMOReportBill
                         {
                             BillStatus = ClsPub.Enum_BillStatus.增加,
                             ModCaption = gnmc
-                        }.ShowDialog();
+                        })
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_icmoreportbilllist":
                         WorkM.Sc_ICMOReportBillList sc_ICMOReportBillList = new WorkM.Sc_ICMOReportBillList();
@@ -269,7 +327,10 @@ namespace MELROZA
                         mDIMain.AddTabPage(sc_PPBomBillList);
                         break;
                     case "sc_mouldprodoutbill":
-                        new Sc_MouldProdOutBill().ShowDialog();
+                        using (Form frmDialog = new Sc_MouldProdOutBill())
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_mouldprodoutbilllist":
                         Sc_MouldProdOutBillList sc_MouldProdOutBillList = new Sc_MouldProdOutBillList();
@@ -278,7 +339,10 @@ namespace MELROZA
                         mDIMain.AddTabPage(sc_MouldProdOutBillList);
                         break;
                     case "sc_mouldprodbackbill":
-                        new Sc_MouldProdBackBill().ShowDialog();
+                        using (Form frmDialog = new Sc_MouldProdBackBill())
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_mouldprodbackbilllist":
                         Sc_MouldProdBackBillList sc_MouldProdBackBillList = new Sc_MouldProdBackBillList();
@@ -287,7 +351,10 @@ namespace MELROZA
                         mDIMain.AddTabPage(sc_MouldProdBackBillList);
                         break;
                     case "sc_mouldprodinbill":
-                        new Sc_MouldProdInBill().ShowDialog();
+                        using (Form frmDialog = new Sc_MouldProdInBill())
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_mouldprodinbilllist":
                         Sc_MouldProdInBillList sc_MouldProdInBillList = new Sc_MouldProdInBillList();
@@ -296,7 +363,10 @@ namespace MELROZA
                         mDIMain.AddTabPage(sc_MouldProdInBillList);
                         break;
                     case "sc_mouldentrustoutplanbill":
-                        new Sc_MouldEntrustOutPlanBill().ShowDialog();
+                        using (Form frmDialog = new Sc_MouldEntrustOutPlanBill())
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_mouldentrustoutplanbilllist":
                         Sc_MouldEntrustOutPlanBillList sc_MouldEntrustOutPlanBillList = new Sc_MouldEntrustOutPlanBillList();
@@ -305,7 +375,10 @@ namespace MELROZA
                         mDIMain.AddTabPage(sc_MouldEntrustOutPlanBillList);
                         break;
                     case "sc_mouldplanbill":
-                        new Sc_MouldPlanBill().ShowDialog();
+                        using (Form frmDialog = new Sc_MouldPlanBill())
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_mouldplanbilllist":
                         Sc_MouldPlanBillList sc_MouldPlanBillList = new Sc_MouldPlanBillList();
@@ -314,7 +387,10 @@ namespace MELROZA
                         mDIMain.AddTabPage(sc_MouldPlanBillList);
                         break;
                     case "sc_moulddesignplanbill":
-                        new Sc_MouldDesignPlanBill().ShowDialog();
+                        using (Form frmDialog = new Sc_MouldDesignPlanBill())
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_moulddesignplanbilllist":
                         Sc_MouldDesignPlanBillList sc_MouldDesignPlanBillList = new Sc_MouldDesignPlanBillList();
@@ -323,7 +399,10 @@ namespace MELROZA
                         mDIMain.AddTabPage(sc_MouldDesignPlanBillList);
                         break;
                     case "sc_moulddesignrequestbill":
-                        new Sc_MouldDesignRequestBill().ShowDialog();
+                        using (Form frmDialog = new Sc_MouldDesignRequestBill())
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_moulddesignrequestbilllist":
                         Sc_MouldDesignRequestBillList sc_MouldDesignRequestBillList = new Sc_MouldDesignRequestBillList();
@@ -332,7 +411,10 @@ namespace MELROZA
                         mDIMain.AddTabPage(sc_MouldDesignRequestBillList);
                         break;
                     case "sc_mouldcostmoneybill":
-                        new Sc_MouldCostMoneyBill().ShowDialog();
+                        using (Form frmDialog = new Sc_MouldCostMoneyBill())
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_mouldcostmoneybilllist":
                         Sc_MouldCostMoneyBillList sc_MouldCostMoneyBillList = new Sc_MouldCostMoneyBillList();
@@ -341,7 +423,10 @@ namespace MELROZA
                         mDIMain.AddTabPage(sc_MouldCostMoneyBillList);
                         break;
                     case "sc_mouldreportbill":
-                        new Sc_MouldReportBill().ShowDialog();
+                        using (Form frmDialog = new Sc_MouldReportBill())
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_mouldreportbilllist":
                         Sc_MouldReportBillList sc_MouldReportBillList = new Sc_MouldReportBillList();
@@ -350,7 +435,10 @@ namespace MELROZA
                         mDIMain.AddTabPage(sc_MouldReportBillList);
                         break;
                     case "sc_mouldentrustoutbill":
-                        new Sc_MouldEntrustOutBill().ShowDialog();
+                        using (Form frmDialog = new Sc_MouldEntrustOutBill())
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_mouldentrustoutbilllist":
                         Sc_MouldEntrustOutBillList sc_MouldEntrustOutBillList = new Sc_MouldEntrustOutBillList();
@@ -359,7 +447,10 @@ namespace MELROZA
                         mDIMain.AddTabPage(sc_MouldEntrustOutBillList);
                         break;
                     case "sb_mouldrepairworkbill":
-                        new Sb_MouldRepairWorkBill().ShowDialog();
+                        using (Form frmDialog = new Sb_MouldRepairWorkBill())
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sb_mouldrepairworkbilllist":
                         Sb_MouldRepairWorkBillList sb_MouldRepairWorkBillList = new Sb_MouldRepairWorkBillList();
@@ -368,16 +459,28 @@ namespace MELROZA
                         mDIMain.AddTabPage(sb_MouldRepairWorkBillList);
                         break;
                     case "sc_brfhkb":
-                        new Sc_BRFHKB().ShowDialog();
+                        using (Form frmDialog = new Sc_BRFHKB())
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_brslkb":
-                        new Sc_BRSLKB().ShowDialog();
+                        using (Form frmDialog = new Sc_BRSLKB())
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_bjqlfxb":
-                        new Sc_BJQLFXB().ShowDialog();
+                        using (Form frmDialog = new Sc_BJQLFXB())
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_hzqlcgkb":
-                        new Sc_HZQLCGKB().ShowDialog();
+                        using (Form frmDialog = new Sc_HZQLCGKB())
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_processplanchangelist":
                         WorkM.Sc_ProcessPlanChangeList sc_ProcessPlanChangeList = new WorkM.Sc_ProcessPlanChangeList();
@@ -386,14 +489,20 @@ namespace MELROZA
                         mDIMain.AddTabPage(sc_ProcessPlanChangeList);
                         break;
                     case "sc_processplanchangesec":
-                        new Sc_ProcessPlanChangeSec().ShowDialog();
+                        using (Form frmDialog = new Sc_ProcessPlanChangeSec())
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_processplan":
-                        new WorkM.Sc_ProcessPlan
+                        using (Form frmDialog = new WorkM.Sc_ProcessPlan
                         {
                             BillStatus = ClsPub.Enum_BillStatus.增加,
                             ModCaption = gnmc
-                        }.ShowDialog();
+                        })
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_processplanlist":
                         WorkM.Sc_ProcessPlanList sc_ProcessPlanList = new WorkM.Sc_ProcessPlanList();
@@ -403,11 +512,14 @@ namespace MELROZA
                         mDIMain.AddTabPage(sc_ProcessPlanList);
                         break;
                     case "sc_processreport":
-                        new WorkM.Sc_ProcessReport
+                        using (Form frmDialog = new WorkM.Sc_ProcessReport
                         {
                             BillStatus = ClsPub.Enum_BillStatus.增加,
                             ModCaption = gnmc
-                        }.ShowDialog();
+                        })
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_processreportlist":
                         WorkM.Sc_ProcessReportList sc_ProcessReportList = new WorkM.Sc_ProcessReportList();
@@ -423,16 +535,22 @@ namespace MELROZA
                         mDIMain.AddTabPage(sc_AssemblyBillList);
                         break;
                     case "sc_assemblybill":
-                        new WorkM.Sc_AssemblyBill
+                        using (Form frmDialog = new WorkM.Sc_AssemblyBill
                         {
                             BillStatus = ClsPub.Enum_BillStatus.增加,
-                        }.ShowDialog();
+                        })
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_processbackplan":
-                        new WorkM.Sc_ProcessBackPlan
+                        using (Form frmDialog = new WorkM.Sc_ProcessBackPlan
                         {
                             BillStatus = ClsPub.Enum_BillStatus.增加
-                        }.ShowDialog();
+                        })
+                        {
+                            frmDialog.ShowDialog();
+                        }
                         break;
                     case "sc_processbackplanlist":
                         WorkM.Sc_ProcessBackPlanList sc_ProcessBackPlanList = new WorkM.Sc_ProcessBackPlanList();

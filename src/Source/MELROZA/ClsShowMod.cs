@@ -14,7 +14,7 @@ namespace MELROZA
             {
                 return;
             }
-            switch (gnbm.Trim().Substring(0, 2))
+            switch (gnbm.Trim().StartsWith("mak") || gnbm.Trim().StartsWith("pct") ? gnbm.Trim().Substring(0, 3) : gnbm.Trim().Substring(0, 2))
             {
                 case "zp":
                     Zxxymk_ZPCJ(gnsy, gnmc, oMain);
@@ -121,10 +121,12 @@ namespace MELROZA
                     case "sc_mouldrepairout_singlebill":
                         EAM.Sc_MouldRepairOut_SingleBill fVForm0 = new EAM.Sc_MouldRepairOut_SingleBill();
                         fVForm0.ShowDialog();
+                        fVForm0.Dispose();
                         break;
                     case "sc_mouldrepairin_singlebill":
                         EAM.Sc_MouldRepairIn_SingleBill fVForm2 = new EAM.Sc_MouldRepairIn_SingleBill();
                         fVForm2.ShowDialog();
+                        fVForm2.Dispose();
                         break;
                     case "sc_mouldworkcostreport_sum":
                         EAM.Sc_MouldWorkCostReport_Sum fVForm4 = new EAM.Sc_MouldWorkCostReport_Sum();
@@ -179,6 +181,7 @@ namespace MELROZA
                     case "gy_mouldfile":
                         BaseSet.Gy_MouldFile fVForm11 = new BaseSet.Gy_MouldFile();
                         fVForm11.ShowDialog();
+                        fVForm11.Dispose();
                         break;
                     case "gy_mouldfilelist":
                         //模具档案列表
@@ -190,6 +193,7 @@ namespace MELROZA
                     case "gy_mouldbombill":
                         EAM.Gy_MouldBomBill fVForm3 = new EAM.Gy_MouldBomBill();
                         fVForm3.ShowDialog();
+                        fVForm3.Dispose();
                         break;
                     case "gy_mouldbombilllist":
                         EAM.Gy_MouldBomBillList fVForm31 = new EAM.Gy_MouldBomBillList();
@@ -200,6 +204,7 @@ namespace MELROZA
                     case "gy_mouldroutingbill":
                         EAM.Gy_MouldRoutingBill fVForm7512 = new EAM.Gy_MouldRoutingBill();
                         fVForm7512.ShowDialog();
+                        fVForm7512.Dispose();
                         break;
                     case "gy_mouldroutingbilllist":
                         //工艺路线单列表
@@ -211,6 +216,7 @@ namespace MELROZA
                     case "sc_mouldprodinbill":
                         EAM.Sc_MouldProdInBill fVForm9 = new EAM.Sc_MouldProdInBill();
                         fVForm9.ShowDialog();
+                        fVForm9.Dispose();
                         break;
                     case "sc_mouldprodinbilllist":
                         EAM.Sc_MouldProdInBillList fVForm99 = new EAM.Sc_MouldProdInBillList();
@@ -221,6 +227,7 @@ namespace MELROZA
                     case "sc_mouldprodoutbill":
                         EAM.Sc_MouldProdOutBill fVForm10 = new EAM.Sc_MouldProdOutBill();
                         fVForm10.ShowDialog();
+                        fVForm10.Dispose();
                         break;
                     case "sc_mouldprodoutbilllist":
                         EAM.Sc_MouldProdOutBillList fVForm100 = new EAM.Sc_MouldProdOutBillList();
@@ -231,6 +238,7 @@ namespace MELROZA
                     case "sc_mouldprodbackbill":
                         EAM.Sc_MouldProdBackBill fVForm101 = new EAM.Sc_MouldProdBackBill();
                         fVForm101.ShowDialog();
+                        fVForm101.Dispose();
                         break;
                     case "sc_mouldprodbackbilllist":
                         EAM.Sc_MouldProdBackBillList fVForm1001 = new EAM.Sc_MouldProdBackBillList();
@@ -241,6 +249,7 @@ namespace MELROZA
                     case "sc_mouldprodmovebill":
                         EAM.Sc_MouldProdMoveBill fVForm11a = new EAM.Sc_MouldProdMoveBill();
                         fVForm11a.ShowDialog();
+                        fVForm11a.Dispose();
                         break;
                     case "sc_mouldprodmovebilllist":
                         EAM.Sc_MouldProdMoveBillList fVForm111a = new EAM.Sc_MouldProdMoveBillList();
@@ -251,6 +260,7 @@ namespace MELROZA
                     case "sc_mouldprodcheckstockbill":
                         EAM.Sc_MouldProdCheckStockBill fVForm11b = new EAM.Sc_MouldProdCheckStockBill();
                         fVForm11b.ShowDialog();
+                        fVForm11b.Dispose();
                         break;
                     case "sc_mouldprodcheckstockbilllist":
                         EAM.Sc_MouldProdCheckStockBillList fVForm111b = new EAM.Sc_MouldProdCheckStockBillList();
@@ -261,6 +271,7 @@ namespace MELROZA
                     case "sc_mouldborrowoutbill":
                         EAM.Sc_MouldBorrowOutBill fVForm11c = new EAM.Sc_MouldBorrowOutBill();
                         fVForm11c.ShowDialog();
+                        fVForm11c.Dispose();
                         break;
                     case "sc_mouldborrowoutbilllist":
                         EAM.Sc_MouldBorrowOutBillList fVForm111c = new EAM.Sc_MouldBorrowOutBillList();
@@ -271,6 +282,7 @@ namespace MELROZA
                     case "sc_mouldborrowinbill":
                         EAM.Sc_MouldBorrowInBill fVForm11d = new EAM.Sc_MouldBorrowInBill();
                         fVForm11d.ShowDialog();
+                        fVForm11d.Dispose();
                         break;
                     case "sc_mouldborrowinbilllist":
                         EAM.Sc_MouldBorrowInBillList fVForm111d = new EAM.Sc_MouldBorrowInBillList();
@@ -281,6 +293,7 @@ namespace MELROZA
                     case "sc_mouldotheroutbill":
                         EAM.Sc_MouldOtherOutBill fVForm11e = new EAM.Sc_MouldOtherOutBill();
                         fVForm11e.ShowDialog();
+                        fVForm11e.Dispose();
                         break;
                     case "sc_mouldotheroutbilllist":
                         EAM.Sc_MouldOtherOutBillList fVForm111e = new EAM.Sc_MouldOtherOutBillList();
@@ -291,6 +304,7 @@ namespace MELROZA
                     case "sc_mouldotherinbill":
                         EAM.Sc_MouldOtherInBill fVForm11f = new EAM.Sc_MouldOtherInBill();
                         fVForm11f.ShowDialog();
+                        fVForm11f.Dispose();
                         break;
                     case "sc_mouldotherinbilllist":
                         EAM.Sc_MouldOtherInBillList fVForm111f = new EAM.Sc_MouldOtherInBillList();
@@ -301,6 +315,7 @@ namespace MELROZA
                     case "sc_mouldscraprequestbill":
                         EAM.Sc_MouldScrapRequestBill fVForm11g = new EAM.Sc_MouldScrapRequestBill();
                         fVForm11g.ShowDialog();
+                        fVForm11g.Dispose();
                         break;
                     case "sc_mouldscraprequestbilllist":
                         EAM.Sc_MouldScrapRequestBillList fVForm111g = new EAM.Sc_MouldScrapRequestBillList();
@@ -311,6 +326,7 @@ namespace MELROZA
                     case "sc_mouldscrapinbill":
                         EAM.Sc_MouldScrapInBill fVForm11h = new EAM.Sc_MouldScrapInBill();
                         fVForm11h.ShowDialog();
+                        fVForm11h.Dispose();
                         break;
                     case "sc_mouldscrapinbilllist":
                         EAM.Sc_MouldScrapInBillList fVForm111h = new EAM.Sc_MouldScrapInBillList();
@@ -321,6 +337,7 @@ namespace MELROZA
                     case "sc_mouldscrapoutbill":
                         EAM.Sc_MouldScrapOutBill fVForm11j = new EAM.Sc_MouldScrapOutBill();
                         fVForm11j.ShowDialog();
+                        fVForm11j.Dispose();
                         break;
                     case "sc_mouldscrapoutbilllist":
                         EAM.Sc_MouldScrapOutBillList fVForm111j = new EAM.Sc_MouldScrapOutBillList();
@@ -331,6 +348,7 @@ namespace MELROZA
                     case "sc_mouldlifechangebill":
                         EAM.Sc_MouldLifeChangeBill fVForm11k = new EAM.Sc_MouldLifeChangeBill();
                         fVForm11k.ShowDialog();
+                        fVForm11k.Dispose();
                         break;
                     case "sc_mouldlifechangebilllist":
                         EAM.Sc_MouldLifeChangeBillList fVForm111k = new EAM.Sc_MouldLifeChangeBillList();
@@ -341,6 +359,7 @@ namespace MELROZA
                     case "sc_mouldmaintainrulebill":
                         EAM.Sc_MouldMaintainRuleBill fVForm11m = new EAM.Sc_MouldMaintainRuleBill();
                         fVForm11m.ShowDialog();
+                        fVForm11m.Dispose();
                         break;
                     case "sc_mouldmaintainrulebilllist":
                         EAM.Sc_MouldMaintainRuleBillList fVForm111m = new EAM.Sc_MouldMaintainRuleBillList();
@@ -351,6 +370,7 @@ namespace MELROZA
                     case "sc_mouldmaintainplanbill":
                         EAM.Sc_MouldMaintainPlanBill fVForm11n = new EAM.Sc_MouldMaintainPlanBill();
                         fVForm11n.ShowDialog();
+                        fVForm11n.Dispose();
                         break;
                     case "sc_mouldmaintainplanbilllist":
                         EAM.Sc_MouldMaintainPlanBillList fVForm111n = new EAM.Sc_MouldMaintainPlanBillList();
@@ -361,6 +381,7 @@ namespace MELROZA
                     case "sc_mouldmaintainbill":
                         EAM.Sc_MouldMaintainBill fVForm11p = new EAM.Sc_MouldMaintainBill();
                         fVForm11p.ShowDialog();
+                        fVForm11p.Dispose();
                         break;
                     case "sc_mouldmaintainbilllist":
                         EAM.Sc_MouldMaintainBillList fVForm111p = new EAM.Sc_MouldMaintainBillList();
@@ -371,6 +392,7 @@ namespace MELROZA
                     case "sc_moulddotcheckrulebill":
                         EAM.Sc_MouldDotCheckRuleBill fVForm11q = new EAM.Sc_MouldDotCheckRuleBill();
                         fVForm11q.ShowDialog();
+                        fVForm11q.Dispose();
                         break;
                     case "sc_moulddotcheckrulebilllist":
                         EAM.Sc_MouldDotCheckRuleBillList fVForm111q = new EAM.Sc_MouldDotCheckRuleBillList();
@@ -381,6 +403,7 @@ namespace MELROZA
                     case "sc_moulddotcheckplanbill":
                         EAM.Sc_MouldDotCheckPlanBill fVForm11r = new EAM.Sc_MouldDotCheckPlanBill();
                         fVForm11r.ShowDialog();
+                        fVForm11r.Dispose();
                         break;
                     case "sc_moulddotcheckplanbilllist":
                         EAM.Sc_MouldDotCheckPlanBillList fVForm111r = new EAM.Sc_MouldDotCheckPlanBillList();
@@ -391,6 +414,7 @@ namespace MELROZA
                     case "sc_moulddotcheckbill":
                         EAM.Sc_MouldDotCheckBill fVForm11s = new EAM.Sc_MouldDotCheckBill();
                         fVForm11s.ShowDialog();
+                        fVForm11s.Dispose();
                         break;
                     case "sc_moulddotcheckbilllist":
                         EAM.Sc_MouldDotCheckBillList fVForm111s = new EAM.Sc_MouldDotCheckBillList();
@@ -401,6 +425,7 @@ namespace MELROZA
                     case "sc_mouldconkbookbill":
                         EAM.Sc_MouldConkBookBill fVForm11t = new EAM.Sc_MouldConkBookBill();
                         fVForm11t.ShowDialog();
+                        fVForm11t.Dispose();
                         break;
                     case "sc_mouldconkbookbilllist":
                         EAM.Sc_MouldConkBookBillList fVForm111t = new EAM.Sc_MouldConkBookBillList();
@@ -411,6 +436,7 @@ namespace MELROZA
                     case "sb_mouldrepairworkbill":
                         EAM.Sb_MouldRepairWorkBill fVForm11u = new EAM.Sb_MouldRepairWorkBill();
                         fVForm11u.ShowDialog();
+                        fVForm11u.Dispose();
                         break;
                     case "sb_mouldrepairworkbilllist":
                         EAM.Sb_MouldRepairWorkBillList fVForm111u = new EAM.Sb_MouldRepairWorkBillList();
@@ -421,6 +447,7 @@ namespace MELROZA
                     case "sc_mouldrepaircheckbill":
                         EAM.Sc_MouldRepairCheckBill fVForm11v = new EAM.Sc_MouldRepairCheckBill();
                         fVForm11v.ShowDialog();
+                        fVForm11v.Dispose();
                         break;
                     case "sc_mouldrepaircheckbilllist":
                         EAM.Sc_MouldRepairCheckBillList fVForm111v = new EAM.Sc_MouldRepairCheckBillList();
@@ -431,6 +458,7 @@ namespace MELROZA
                     case "sc_moulddesignrequestbill":
                         EAM.Sc_MouldDesignRequestBill fVForm11w = new EAM.Sc_MouldDesignRequestBill();
                         fVForm11w.ShowDialog();
+                        fVForm11w.Dispose();
                         break;
                     case "sc_moulddesignrequestbilllist":
                         EAM.Sc_MouldDesignRequestBillList fVForm111w = new EAM.Sc_MouldDesignRequestBillList();
@@ -441,6 +469,7 @@ namespace MELROZA
                     case "sc_moulddesignplanbill":
                         EAM.Sc_MouldDesignPlanBill fVForm11x = new EAM.Sc_MouldDesignPlanBill();
                         fVForm11x.ShowDialog();
+                        fVForm11x.Dispose();
                         break;
                     case "sc_moulddesignplanbilllist":
                         EAM.Sc_MouldDesignPlanBillList fVForm111x = new EAM.Sc_MouldDesignPlanBillList();
@@ -451,6 +480,7 @@ namespace MELROZA
                     case "sc_mouldplanbill":
                         EAM.Sc_MouldPlanBill fVForm11y = new EAM.Sc_MouldPlanBill();
                         fVForm11y.ShowDialog();
+                        fVForm11y.Dispose();
                         break;
                     case "sc_mouldplanbilllist":
                         EAM.Sc_MouldPlanBillList fVForm111y = new EAM.Sc_MouldPlanBillList();
@@ -461,6 +491,7 @@ namespace MELROZA
                     case "sc_mouldreportbill":
                         EAM.Sc_MouldReportBill fVForm11z = new EAM.Sc_MouldReportBill();
                         fVForm11z.ShowDialog();
+                        fVForm11z.Dispose();
                         break;
                     case "sc_mouldreportbilllist":
                         EAM.Sc_MouldReportBillList fVForm111z = new EAM.Sc_MouldReportBillList();
@@ -471,6 +502,7 @@ namespace MELROZA
                     case "sc_mouldentrustoutplanbill":
                         EAM.Sc_MouldEntrustOutPlanBill fVForm11aa = new EAM.Sc_MouldEntrustOutPlanBill();
                         fVForm11aa.ShowDialog();
+                        fVForm11aa.Dispose();
                         break;
                     case "sc_mouldentrustoutplanbilllist":
                         EAM.Sc_MouldEntrustOutPlanBillList fVForm111aa = new EAM.Sc_MouldEntrustOutPlanBillList();
@@ -481,6 +513,7 @@ namespace MELROZA
                     case "sc_mouldentrustoutbill":
                         EAM.Sc_MouldEntrustOutBill fVForm11ab = new EAM.Sc_MouldEntrustOutBill();
                         fVForm11ab.ShowDialog();
+                        fVForm11ab.Dispose();
                         break;
                     case "sc_mouldentrustoutbilllist":
                         EAM.Sc_MouldEntrustOutBillList fVForm111ab = new EAM.Sc_MouldEntrustOutBillList();

@@ -38,6 +38,7 @@ namespace MELROZA
                             frmObj.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.ADD;
 
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
                     #endregion
@@ -59,6 +60,7 @@ namespace MELROZA
                             frmObj.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.ADD;
                             
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
                     case "gy_barcodebill_new":
@@ -68,6 +70,7 @@ namespace MELROZA
                             frmObj.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.ADD;
                             
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
                     case "gy_barcodebill_rework":
@@ -77,6 +80,7 @@ namespace MELROZA
                             frmObj.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.ADD;
                             
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
                     case "gy_barcodebill_xiabao":
@@ -86,6 +90,7 @@ namespace MELROZA
                             frmObj.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.ADD;
                             
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
 
@@ -105,6 +110,7 @@ namespace MELROZA
                             frmObj.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.ADD;
 
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
                     case "gy_cusbarcodebill_kaibei_cyronix":
@@ -114,6 +120,7 @@ namespace MELROZA
                             frmObj.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.ADD;
 
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
 
@@ -124,6 +131,7 @@ namespace MELROZA
                             frmObj.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.ADD;
                             
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
                     case "kf_weightobarcode":
@@ -131,6 +139,7 @@ namespace MELROZA
                             WarM.Kf_WeighToBarCode frmObj = new WarM.Kf_WeighToBarCode();
                             
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
                     case "kf_weightobarcode_stationoutbill":
@@ -138,6 +147,7 @@ namespace MELROZA
                             WarM.Kf_WeighToBarCode_StationOutBill frmObj = new WarM.Kf_WeighToBarCode_StationOutBill();
                             
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
 
@@ -227,6 +237,7 @@ namespace MELROZA
                         {
                             WarM.Kf_InceptEntInBill frmObj = new WarM.Kf_InceptEntInBill();
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
                     case "kf_inceptentoutbilllist":
@@ -250,6 +261,7 @@ namespace MELROZA
                         {
                             WarM.Kf_InceptEntOutBill frmObj = new WarM.Kf_InceptEntOutBill();
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
 
@@ -265,6 +277,7 @@ namespace MELROZA
                         {
                             WarM.Kf_EntrustInBill frmObj = new WarM.Kf_EntrustInBill();
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
 
@@ -280,6 +293,7 @@ namespace MELROZA
                         {
                             WarM.Kf_EntrustOutBill frmObj = new WarM.Kf_EntrustOutBill();
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
 
@@ -295,12 +309,14 @@ namespace MELROZA
                         {
                             WarM.Kf_SellOutBill frmObj = new WarM.Kf_SellOutBill();
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
                     case "kf_selloutbill_barcodenote":
                         {
                             WarM.Kf_SellOutBill_BarCodeNote frmObj = new WarM.Kf_SellOutBill_BarCodeNote();
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
 
@@ -316,6 +332,7 @@ namespace MELROZA
                         {
                             WarM.Kf_MateOutBill frmObj = new WarM.Kf_MateOutBill();
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
 
@@ -332,6 +349,7 @@ namespace MELROZA
                             WarM.Kf_ProductInBill frmObj = new WarM.Kf_ProductInBill();
 
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
 
@@ -347,6 +365,7 @@ namespace MELROZA
                         {
                             WarM.Kf_POStockInBill frmObj = new WarM.Kf_POStockInBill();
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
 
@@ -362,6 +381,7 @@ namespace MELROZA
                         {
                             WarM.Kf_OtherInBill frmObj = new WarM.Kf_OtherInBill();
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
 
@@ -377,6 +397,7 @@ namespace MELROZA
                         {
                             WarM.Kf_OtherOutBill frmObj = new WarM.Kf_OtherOutBill();
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
 
@@ -392,6 +413,7 @@ namespace MELROZA
                         {
                             WarM.Kf_MoveStockBill frmObj = new WarM.Kf_MoveStockBill();
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
 
@@ -407,6 +429,7 @@ namespace MELROZA
                         {
                             WarM.Kf_CheckStockBill frmObj = new WarM.Kf_CheckStockBill();
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
 
@@ -422,6 +445,7 @@ namespace MELROZA
                         {
                             WarM.Kf_EntrustCheckStockBill frmObj = new WarM.Kf_EntrustCheckStockBill();
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
 
@@ -437,6 +461,7 @@ namespace MELROZA
                         {
                             WarM.Kf_MateOutRequestBill frmObj = new WarM.Kf_MateOutRequestBill();
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
 
@@ -532,6 +557,7 @@ namespace MELROZA
                             frmObj.ModCaption = gnmc;
 
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
                     case "gy_barcodebill_chaima":
@@ -540,6 +566,7 @@ namespace MELROZA
 
                             frmObj.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.ADD;
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
                     #endregion
@@ -675,6 +702,7 @@ namespace MELROZA
                         {
                             ProM.Cg_ContractBill frmObj = new ProM.Cg_ContractBill();
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
 
@@ -690,6 +718,7 @@ namespace MELROZA
                         {
                             ProM.Cg_PORequestPriceBill frmObj = new ProM.Cg_PORequestPriceBill();
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
 
@@ -706,6 +735,7 @@ namespace MELROZA
                         {
                             WarM.Kf_POStockInBill frmObj = new WarM.Kf_POStockInBill();
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
 
@@ -722,6 +752,7 @@ namespace MELROZA
                         {
                             ProM.Cg_POOrderBill frmObj = new ProM.Cg_POOrderBill();
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
 
@@ -737,6 +768,7 @@ namespace MELROZA
                         {
                             ProM.Cg_POInStockBill frmObj = new ProM.Cg_POInStockBill();
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
 
@@ -752,6 +784,7 @@ namespace MELROZA
                         {
                             ProM.Cg_POInStockBackBill frmObj = new ProM.Cg_POInStockBackBill();
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
 
@@ -767,6 +800,7 @@ namespace MELROZA
                         {
                             ProM.Cg_PORequestBill frmObj = new ProM.Cg_PORequestBill();
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
 
@@ -798,6 +832,7 @@ namespace MELROZA
                         {
                             ProM.Cg_InvoiceSpecBill frmObj = new ProM.Cg_InvoiceSpecBill();
                             frmObj.ShowDialog();
+                            frmObj.Dispose();
                             break;
                         }
 

@@ -146,6 +146,7 @@ namespace MELROZA
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ModCaption = gnmc;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     // 制令单执行情况报表
@@ -165,6 +166,7 @@ namespace MELROZA
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ModCaption = gnmc;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     // 显示界面（返还料入仓）
@@ -184,6 +186,7 @@ namespace MELROZA
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ModCaption = gnmc;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     // 显示界面（物料下发工单所有信息查询表）
@@ -273,6 +276,7 @@ namespace MELROZA
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ModCaption = gnmc;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     // 显示界面（工序交付单查询）
@@ -292,6 +296,7 @@ namespace MELROZA
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ModCaption = gnmc;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     // 显示界面 工序转移单查询表
@@ -318,6 +323,7 @@ namespace MELROZA
                         {
                             WorkM.Sc_ProcessPlanChange mObj = new WorkM.Sc_ProcessPlanChange();
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     // 显示界面（库存工序投料）
@@ -327,6 +333,7 @@ namespace MELROZA
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ModCaption = gnmc;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     // 显示界面（库存工序投料汇总表）
@@ -346,6 +353,7 @@ namespace MELROZA
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ModCaption = gnmc;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     // 显示界面（库存工序投料汇总表）
@@ -365,6 +373,7 @@ namespace MELROZA
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ModCaption = gnmc;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     // 显示界面（工序直接转移单查询）
@@ -384,6 +393,7 @@ namespace MELROZA
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ModCaption = gnmc;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     // 显示界面（加工托外跟踪表）
@@ -403,6 +413,7 @@ namespace MELROZA
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ModCaption = gnmc;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;  
                     // 工序计划汇总表
@@ -422,6 +433,7 @@ namespace MELROZA
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ModCaption = gnmc;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     // 显示界面（水平分工统计报表）
@@ -459,6 +471,7 @@ namespace MELROZA
                             WorkM.Sc_AssemblyBill mObj = new WorkM.Sc_AssemblyBill();
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     // 显示界面（计划返回）
@@ -467,6 +480,7 @@ namespace MELROZA
                             WorkM.Sc_ProcessBackPlan mObj = new WorkM.Sc_ProcessBackPlan();
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     // 显示界面（计划返回汇总表）
@@ -485,6 +499,7 @@ namespace MELROZA
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ModCaption = gnmc;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     // 显示界面（合包登记单汇总表）
@@ -504,6 +519,7 @@ namespace MELROZA
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ModCaption = gnmc;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     // 显示界面（工站托工收回单汇总表）
@@ -523,6 +539,7 @@ namespace MELROZA
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ModCaption = gnmc;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     // 显示界面（工站托工发出单汇总表）
@@ -542,6 +559,7 @@ namespace MELROZA
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ModCaption = gnmc;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     // 显示界面（转入单汇总表）
@@ -561,6 +579,7 @@ namespace MELROZA
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ModCaption = gnmc;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     // 显示界面（转出单汇总表）
@@ -579,6 +598,7 @@ namespace MELROZA
                             WorkM.QC_NoPassProdCheckBill mObj = new WorkM.QC_NoPassProdCheckBill();
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     // 显示界面（生产中检查不合格品报告单汇总表）
@@ -658,6 +678,7 @@ namespace MELROZA
                             OAM.OA_WorkLinkBill mObj = new OAM.OA_WorkLinkBill();
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     //显示界面(工作联络单汇总表)
@@ -675,6 +696,7 @@ namespace MELROZA
                             OAM.OA_MeetNotifyBill mObj = new OAM.OA_MeetNotifyBill();
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     //显示界面(会议通知单汇总表)
@@ -692,6 +714,7 @@ namespace MELROZA
                             OAM.OA_InformBill mObj = new OAM.OA_InformBill();
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     //显示界面(通知单汇总表)
@@ -709,6 +732,7 @@ namespace MELROZA
                             OAM.OA_Knowledge mObj = new OAM.OA_Knowledge();
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     //显示界面(知识库汇总表)
@@ -726,6 +750,7 @@ namespace MELROZA
                             OAM.OA_ComFileBill mObj = new OAM.OA_ComFileBill();
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     //显示界面(公司文件汇总表)
@@ -743,6 +768,7 @@ namespace MELROZA
                             OAM.OA_ErrMsgBackBill mObj = new OAM.OA_ErrMsgBackBill();
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     //显示界面(错误反馈信息表)
@@ -760,6 +786,7 @@ namespace MELROZA
                             OAM.OA_ManagerEmail mObj = new OAM.OA_ManagerEmail();
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     //显示界面(邮箱管理服务表)
@@ -777,6 +804,7 @@ namespace MELROZA
                             OAM.OA_New mObj = new OAM.OA_New();
                             mObj.BillStatus = ClsPub.Enum_BillStatus.AddNew;
                             mObj.ShowDialog();
+                            mObj.Dispose();
                         }
                         break;
                     //显示界面(新信息表)
