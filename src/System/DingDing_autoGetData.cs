@@ -92,6 +92,11 @@ namespace MELROZA
                 }
                 k++;
             } while (k < n);
+            //十次都失败时，在托盘提示失败及其原因
+            if (k == n)
+            {
+                notifyIcon_Icon.ShowBalloonTip(30000, "提示", "钉钉数据同步失败：" + msg, ToolTipIcon.Error);
+            }
         }
     }
 }
