@@ -1304,7 +1304,10 @@ namespace EvlaTra
                 string rtnMessage = "";
                 byte[] recBytes = new byte[1024 * 100];
                 byte[] sendBytes = Encoding.UTF8.GetBytes(Cmd);
+                Decoder decoder = Encoding.UTF8.GetDecoder();
+                char[] recChars = new char[recBytes.Length];
                 clientSocket.Send(sendBytes);
+                pendingReplies++;
                 clientSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, 2000);
                 for (int i = 0; i <= 15; i++)
                 {
@@ -1317,9 +1320,15 @@ namespace EvlaTra
                     {
                         recLength = clientSocket.Receive(recBytes);
                     }
-                    rtnMessage += Encoding.UTF8.GetString(recBytes, 0, recLength);
+                    rtnMessage += new string(recChars, 0, decoder.GetChars(recBytes, 0, recLength, recChars, 0));
+                    while (pendingReplies > 1 && rtnMessage.Contains("\r\n"))
+                    {
+                        rtnMessage = rtnMessage.Substring(rtnMessage.IndexOf("\r\n") + 2);
+                        pendingReplies--;
+                    }
                     if (rtnMessage.Contains("\r\n"))
                     {
+                        pendingReplies--;
                         return rtnMessage;
                     }
                     Thread.Sleep(100);
