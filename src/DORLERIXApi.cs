@@ -36,10 +36,7 @@ namespace EvlaTra
             //IP模式，TCP模式，TCP协议
             try
             {
-                if (clientSocket != null)
-                {
-                    clientSocket.Close();
-                }
+                clientSocket?.Close();
                 pendingReplies = 0;
                 clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 //服务器IP地址和端口
@@ -56,7 +53,7 @@ namespace EvlaTra
             }
             catch (Exception ex)
             {
-                clientSocket.Close();
+                clientSocket?.Close();
                 ErrMsg = "连接服务器失败:" + ex.Message;
                 return false;
             }
