@@ -10,7 +10,7 @@ namespace MELROZA
     {
         public void Zxxymk_CKXT(string gnsy, string gnmc, Form oMain)
         {
-            MDIMain myFrom = (MDIMain)oMain;
+            MDIMain mdiMain = (MDIMain)oMain;
 
             if (gnsy.Length == 0)
             {
@@ -28,7 +28,7 @@ namespace MELROZA
                             WorkM.Sc_AssemblyBillList frmObj = new WorkM.Sc_AssemblyBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "sc_assemblybill":
@@ -50,7 +50,7 @@ namespace MELROZA
                             WarM.Gy_BarCodeBillList frmObj = new WarM.Gy_BarCodeBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "gy_barcodebill":
@@ -100,7 +100,7 @@ namespace MELROZA
 
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "gy_cusbarcodebill_kaibei":
@@ -156,7 +156,7 @@ namespace MELROZA
                             WarM.Kf_BarCodeOutInReport frmObj = new WarM.Kf_BarCodeOutInReport();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
 
@@ -165,7 +165,7 @@ namespace MELROZA
                             WarM.Kf_VirtualStockOutBill frmObj = new WarM.Kf_VirtualStockOutBill();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_virtualstockoutbilllist":
@@ -173,7 +173,7 @@ namespace MELROZA
                             WarM.Kf_VirtualStockOutBillList frmObj = new WarM.Kf_VirtualStockOutBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_virtualstockoutbillquery":
@@ -181,7 +181,7 @@ namespace MELROZA
                             WarM.Kf_VirtualStockOutBillQuery frmObj = new WarM.Kf_VirtualStockOutBillQuery();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_virtualstockinbill":
@@ -189,7 +189,7 @@ namespace MELROZA
                             WarM.Kf_VirtualStockInBill frmObj = new WarM.Kf_VirtualStockInBill();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_virtualstockinbilllist":
@@ -197,7 +197,7 @@ namespace MELROZA
                             WarM.Kf_VirtualStockInBillList frmObj = new WarM.Kf_VirtualStockInBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_virtualstockinbillquery":
@@ -205,7 +205,7 @@ namespace MELROZA
                             WarM.Kf_VirtualStockInBillQuery frmObj = new WarM.Kf_VirtualStockInBillQuery();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_virtualstockmovebill":
@@ -213,7 +213,7 @@ namespace MELROZA
                             WarM.Kf_VirtualStockMoveBill frmObj = new WarM.Kf_VirtualStockMoveBill();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_virtualstockmovebilllist":
@@ -221,7 +221,7 @@ namespace MELROZA
                             WarM.Kf_VirtualStockMoveBillList frmObj = new WarM.Kf_VirtualStockMoveBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_virtualstockmovebillquery":
@@ -229,7 +229,7 @@ namespace MELROZA
                             WarM.Kf_VirtualStockMoveBillQuery frmObj = new WarM.Kf_VirtualStockMoveBillQuery();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
 
@@ -245,7 +245,7 @@ namespace MELROZA
                             WarM.Kf_InceptEntOutBillList frmObj = new WarM.Kf_InceptEntOutBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_inceptentinbilllist":
@@ -253,7 +253,7 @@ namespace MELROZA
                             WarM.Kf_InceptEntInBillList frmObj = new WarM.Kf_InceptEntInBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
 
@@ -270,7 +270,7 @@ namespace MELROZA
                             WarM.Kf_EntrustInBillList frmObj = new WarM.Kf_EntrustInBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_entrustinbill":
@@ -286,7 +286,7 @@ namespace MELROZA
                             WarM.Kf_EntrustOutBillList frmObj = new WarM.Kf_EntrustOutBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_entrustoutbill":
@@ -302,7 +302,7 @@ namespace MELROZA
                             WarM.Kf_SellOutBillList frmObj = new WarM.Kf_SellOutBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_selloutbill":
@@ -325,7 +325,7 @@ namespace MELROZA
                             WarM.Kf_MateOutBillList frmObj = new WarM.Kf_MateOutBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_mateoutbill":
@@ -341,7 +341,7 @@ namespace MELROZA
                             WarM.Kf_ProductInBillList frmObj = new WarM.Kf_ProductInBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_productinbill":
@@ -358,7 +358,7 @@ namespace MELROZA
                             WarM.Kf_POStockInBillList frmObj = new WarM.Kf_POStockInBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_postockinbill":
@@ -374,7 +374,7 @@ namespace MELROZA
                             WarM.Kf_OtherInBillList frmObj = new WarM.Kf_OtherInBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_otherinbill":
@@ -390,7 +390,7 @@ namespace MELROZA
                             WarM.Kf_OtherOutBillList frmObj = new WarM.Kf_OtherOutBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_otheroutbill":
@@ -406,7 +406,7 @@ namespace MELROZA
                             WarM.Kf_MoveStockBillList frmObj = new WarM.Kf_MoveStockBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_movestockbill":
@@ -422,7 +422,7 @@ namespace MELROZA
                             WarM.Kf_CheckStockBillList frmObj = new WarM.Kf_CheckStockBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_checkstockbill":
@@ -438,7 +438,7 @@ namespace MELROZA
                             WarM.Kf_EntrustCheckStockBillList frmObj = new WarM.Kf_EntrustCheckStockBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_entrustcheckstockbill":
@@ -454,7 +454,7 @@ namespace MELROZA
                             WarM.Kf_MateOutRequestBillList frmObj = new WarM.Kf_MateOutRequestBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_mateoutrequestbill":
@@ -471,7 +471,7 @@ namespace MELROZA
                             frmObj.MdiParent = oMain;
                             frmObj.ModCaption = gnmc;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "wms_barcodestatusqueryreport":
@@ -480,7 +480,7 @@ namespace MELROZA
                             frmObj.MdiParent = oMain;
                             frmObj.ModCaption = gnmc;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_icinventorylist":
@@ -488,7 +488,7 @@ namespace MELROZA
                             WarM.KF_ICInventoryList frmObj = new WarM.KF_ICInventoryList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
 
@@ -497,7 +497,7 @@ namespace MELROZA
                             WarM.Kf_MateOutInBookReport frmObj = new WarM.Kf_MateOutInBookReport();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_mateoutsumreport":
@@ -505,7 +505,7 @@ namespace MELROZA
                             WarM.Kf_MateOutSumReport frmObj = new WarM.Kf_MateOutSumReport();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_matestockaccount":
@@ -513,7 +513,7 @@ namespace MELROZA
                             WarM.Kf_MateStockAccount frmObj = new WarM.Kf_MateStockAccount();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_pstockinoutreport":
@@ -521,7 +521,7 @@ namespace MELROZA
                             WarM.Kf_PStockInOutReport frmObj = new WarM.Kf_PStockInOutReport();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_pstockinoutsumreport":
@@ -529,7 +529,7 @@ namespace MELROZA
                             WarM.Kf_PStockInOutSumReport frmObj = new WarM.Kf_PStockInOutSumReport();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_safestockreport":
@@ -537,7 +537,7 @@ namespace MELROZA
                             WarM.Kf_SafeStockReport frmObj = new WarM.Kf_SafeStockReport();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
 
@@ -546,7 +546,7 @@ namespace MELROZA
                             WarM.Pt_RadiumCarvingCodeBillList frmObj = new WarM.Pt_RadiumCarvingCodeBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "sc_packunionbill":
@@ -577,7 +577,7 @@ namespace MELROZA
                             Kanban.Sc_CGKB frmObj = new Kanban.Sc_CGKB();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "sc_cjkb":
@@ -585,7 +585,7 @@ namespace MELROZA
                             Kanban.Sc_CJKB frmObj = new Kanban.Sc_CJKB();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "sc_qlkb":
@@ -593,7 +593,7 @@ namespace MELROZA
                             Kanban.Sc_QLKB frmObj = new Kanban.Sc_QLKB();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     #endregion
@@ -604,7 +604,7 @@ namespace MELROZA
                             WarM.Kf_AGVRequestBill_FastList frmObj = new WarM.Kf_AGVRequestBill_FastList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     #endregion
@@ -616,7 +616,7 @@ namespace MELROZA
                             WarM.Gy_BarCodeBill_automaticallyByPLC_New frmObj = new WarM.Gy_BarCodeBill_automaticallyByPLC_New();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
 
@@ -626,7 +626,7 @@ namespace MELROZA
                             Gy_PackBarCodeBill_automaticallyByPLC frmObj = new Gy_PackBarCodeBill_automaticallyByPLC();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
 
@@ -635,7 +635,7 @@ namespace MELROZA
                             WarM.Gy_BarCodeBill_automaticallyByPLC_New_Change frmObj = new WarM.Gy_BarCodeBill_automaticallyByPLC_New_Change();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
 
@@ -651,7 +651,7 @@ namespace MELROZA
 
         public void Zxxymk_CHHS(string gnsy, string gnmc, Form oMain)
         {
-            MDIMain myFrom = (MDIMain)oMain;
+            MDIMain mdiMain = (MDIMain)oMain;
 
             if (gnsy.Length == 0)
             {
@@ -676,7 +676,7 @@ namespace MELROZA
 
         public void Zxxymk_CGXT(string gnsy, string gnmc, Form oMain)
         {
-            MDIMain myFrom = (MDIMain)oMain;
+            MDIMain mdiMain = (MDIMain)oMain;
 
             if (gnsy.Length == 0)
             {
@@ -695,7 +695,7 @@ namespace MELROZA
                             ProM.Cg_ContractBillList frmObj = new ProM.Cg_ContractBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "cg_contractbill":
@@ -711,7 +711,7 @@ namespace MELROZA
                             ProM.Cg_PORequestPriceBillList frmObj = new ProM.Cg_PORequestPriceBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "cg_porequestpricebill":
@@ -728,7 +728,7 @@ namespace MELROZA
                             WarM.Kf_POStockInBillList frmObj = new WarM.Kf_POStockInBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "kf_postockinbill":
@@ -745,7 +745,7 @@ namespace MELROZA
                             ProM.Cg_POOrderBillList frmObj = new ProM.Cg_POOrderBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "cg_poorderbill":
@@ -761,7 +761,7 @@ namespace MELROZA
                             ProM.Cg_POInStockBillList frmObj = new ProM.Cg_POInStockBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "cg_poinstockbill":
@@ -777,7 +777,7 @@ namespace MELROZA
                             ProM.Cg_POInStockBackBillList frmObj = new ProM.Cg_POInStockBackBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "cg_poinstockbackbill":
@@ -793,7 +793,7 @@ namespace MELROZA
                             ProM.Cg_PORequestBillList frmObj = new ProM.Cg_PORequestBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "cg_porequestbill":
@@ -809,7 +809,7 @@ namespace MELROZA
                             ProM.Cg_InvoiceBillList frmObj = new ProM.Cg_InvoiceBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "cg_invoicebill":
@@ -825,7 +825,7 @@ namespace MELROZA
                             ProM.Cg_InvoiceSpecBillList frmObj = new ProM.Cg_InvoiceSpecBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "cg_invoicespecbill":
@@ -841,7 +841,7 @@ namespace MELROZA
                             ProM.Cg_CgDetailReport frmObj = new ProM.Cg_CgDetailReport();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "cg_cgpoorderbilllist":
@@ -849,7 +849,7 @@ namespace MELROZA
                             ProM.Cg_CgPOOrderBillList frmObj = new ProM.Cg_CgPOOrderBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "cg_cgpoorderprocreport":
@@ -857,7 +857,7 @@ namespace MELROZA
                             ProM.Cg_CgPOOrderProcReport frmObj = new ProM.Cg_CgPOOrderProcReport();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "cg_cgpriceanalysereport":
@@ -865,7 +865,7 @@ namespace MELROZA
                             ProM.Cg_CgPriceAnalyseReport frmObj = new ProM.Cg_CgPriceAnalyseReport();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
                     case "cg_cgsumreport":
@@ -873,7 +873,7 @@ namespace MELROZA
                             ProM.Cg_CgSumReport frmObj = new ProM.Cg_CgSumReport();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
 
@@ -883,7 +883,7 @@ namespace MELROZA
                             ProM.WW_EntrustOrderBillList frmObj = new ProM.WW_EntrustOrderBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
 
@@ -892,7 +892,7 @@ namespace MELROZA
                             ProM.委外管理.WW_PPBomBillList frmObj = new ProM.委外管理.WW_PPBomBillList();
                             frmObj.MdiParent = oMain;
                             frmObj.Show();
-                            myFrom.AddTabPage(frmObj);
+                            mdiMain.AddTabPage(frmObj);
                             break;
                         }
 

@@ -7,7 +7,7 @@ namespace MELROZA
     {
         public void Zxxymk_GFGL(string gnsy, string gnmc, Form oMain)
         {
-            MDIMain m = (MDIMain)oMain;
+            MDIMain mdiMain = (MDIMain)oMain;
             if (gnsy.Length == 0)
             {
                 return;
@@ -20,43 +20,43 @@ namespace MELROZA
                         SCM.Sup_SampleRequestBillQuery frmSup_SampleRequestBillQuery = new SCM.Sup_SampleRequestBillQuery();
                         frmSup_SampleRequestBillQuery.MdiParent = oMain;
                         frmSup_SampleRequestBillQuery.Show();
-                        m.AddTabPage(frmSup_SampleRequestBillQuery);
+                        mdiMain.AddTabPage(frmSup_SampleRequestBillQuery);
                         break;
                     case "sup_sampletestrequestbillquery":
                         SCM.Sup_SampleTestRequestBillQuery frmSup_SampleTestRequestBillQuery = new SCM.Sup_SampleTestRequestBillQuery();
                         frmSup_SampleTestRequestBillQuery.MdiParent = oMain;
                         frmSup_SampleTestRequestBillQuery.Show();
-                        m.AddTabPage(frmSup_SampleTestRequestBillQuery);
+                        mdiMain.AddTabPage(frmSup_SampleTestRequestBillQuery);
                         break;
                     case "sup_sampletestbillquery":
                         SCM.Sup_SampleTestBillQuery frmSup_SampleTestBillQuery = new SCM.Sup_SampleTestBillQuery();
                         frmSup_SampleTestBillQuery.MdiParent = oMain;
                         frmSup_SampleTestBillQuery.Show();
-                        m.AddTabPage(frmSup_SampleTestBillQuery);
+                        mdiMain.AddTabPage(frmSup_SampleTestBillQuery);
                         break;
                     case "sup_evaluatebillquery":
                         SCM.Sup_EvaluateBillQuery frmSup_EvaluateBillQuery = new SCM.Sup_EvaluateBillQuery();
                         frmSup_EvaluateBillQuery.MdiParent = oMain;
                         frmSup_EvaluateBillQuery.Show();
-                        m.AddTabPage(frmSup_EvaluateBillQuery);
+                        mdiMain.AddTabPage(frmSup_EvaluateBillQuery);
                         break;
                     case "sup_askpricebillquery":
                         SCM.Sup_AskPriceBillQuery frmSup_AskPriceBillQuery = new SCM.Sup_AskPriceBillQuery();
                         frmSup_AskPriceBillQuery.MdiParent = oMain;
                         frmSup_AskPriceBillQuery.Show();
-                        m.AddTabPage(frmSup_AskPriceBillQuery);
+                        mdiMain.AddTabPage(frmSup_AskPriceBillQuery);
                         break;
                     case "sup_quotepricebillquery":
                         SCM.Sup_QuotePriceBillQuery frmSup_QuotePriceBillQuery = new SCM.Sup_QuotePriceBillQuery();
                         frmSup_QuotePriceBillQuery.MdiParent = oMain;
                         frmSup_QuotePriceBillQuery.Show();
-                        m.AddTabPage(frmSup_QuotePriceBillQuery);
+                        mdiMain.AddTabPage(frmSup_QuotePriceBillQuery);
                         break;
                     case "sup_evaluateschemebillquery":
                         SCM.Sup_EvaluateSchemeBillQuery frmSup_EvaluateSchemeBillQuery = new SCM.Sup_EvaluateSchemeBillQuery();
                         frmSup_EvaluateSchemeBillQuery.MdiParent = oMain;
                         frmSup_EvaluateSchemeBillQuery.Show();
-                        m.AddTabPage(frmSup_EvaluateSchemeBillQuery);
+                        mdiMain.AddTabPage(frmSup_EvaluateSchemeBillQuery);
                         break;
                     case "sup_evaluatebill":
                         SCM.Sup_EvaluateBill frmSup_EvaluateBill = new SCM.Sup_EvaluateBill();
@@ -70,7 +70,7 @@ namespace MELROZA
                         frmSup_EvaluateBillList.MdiParent = oMain;
                         frmSup_EvaluateBillList.ModCaption = gnmc;
                         frmSup_EvaluateBillList.Show();
-                        m.AddTabPage(frmSup_EvaluateBillList);
+                        mdiMain.AddTabPage(frmSup_EvaluateBillList);
                         break;
                     case "sup_evaluateschemebill":
                         SCM.Sup_EvaluateSchemeBill frmSup_EvaluateSchemeBill = new SCM.Sup_EvaluateSchemeBill();
@@ -84,7 +84,7 @@ namespace MELROZA
                         frmSup_EvaluateSchemeBillList.MdiParent = oMain;
                         frmSup_EvaluateSchemeBillList.ModCaption = gnmc;
                         frmSup_EvaluateSchemeBillList.Show();
-                        m.AddTabPage(frmSup_EvaluateSchemeBillList);
+                        mdiMain.AddTabPage(frmSup_EvaluateSchemeBillList);
                         break;
                     case "sup_samplerequestbill":
                         SCM.Sup_SampleRequestBill frmSup_SampleRequestBill = new SCM.Sup_SampleRequestBill();
@@ -98,7 +98,7 @@ namespace MELROZA
                         frmSup_SampleRequestBillList.MdiParent = oMain;
                         frmSup_SampleRequestBillList.ModCaption = gnmc;
                         frmSup_SampleRequestBillList.Show();
-                        m.AddTabPage(frmSup_SampleRequestBillList);
+                        mdiMain.AddTabPage(frmSup_SampleRequestBillList);
                         break;
                     case "sup_sampletestbill":
                         SCM.Sup_SampleTestBill frmSup_SampleTestBill = new SCM.Sup_SampleTestBill();
@@ -112,7 +112,7 @@ namespace MELROZA
                         frmSup_SampleTestBillList.MdiParent = oMain;
                         frmSup_SampleTestBillList.ModCaption = gnmc;
                         frmSup_SampleTestBillList.Show();
-                        m.AddTabPage(frmSup_SampleTestBillList);
+                        mdiMain.AddTabPage(frmSup_SampleTestBillList);
                         break;
                     case "sup_sampletestrequestbill":
                         SCM.Sup_SampleTestRequestBill frmSup_SampleTestRequestBill = new SCM.Sup_SampleTestRequestBill();
@@ -126,7 +126,7 @@ namespace MELROZA
                         frmSup_SampleTestRequestBillList.MdiParent = oMain;
                         frmSup_SampleTestRequestBillList.ModCaption = gnmc;
                         frmSup_SampleTestRequestBillList.Show();
-                        m.AddTabPage(frmSup_SampleTestRequestBillList);
+                        mdiMain.AddTabPage(frmSup_SampleTestRequestBillList);
                         break;
                     case "sup_supplyfile":
                         SCM.Sup_SupplyFile frmSup_SupplyFile = new SCM.Sup_SupplyFile();
@@ -140,7 +140,7 @@ namespace MELROZA
                         frmSup_SupplyFileList.MdiParent = oMain;
                         frmSup_SupplyFileList.ModCaption = gnmc;
                         frmSup_SupplyFileList.Show();
-                        m.AddTabPage(frmSup_SupplyFileList);
+                        mdiMain.AddTabPage(frmSup_SupplyFileList);
                         break;
                     case "sup_askpricebill":
                         SCM.Sup_AskPriceBill frmSup_AskPriceBill = new SCM.Sup_AskPriceBill();
@@ -154,7 +154,7 @@ namespace MELROZA
                         frmSup_AskPriceBillList.MdiParent = oMain;
                         frmSup_AskPriceBillList.ModCaption = gnmc;
                         frmSup_AskPriceBillList.Show();
-                        m.AddTabPage(frmSup_AskPriceBillList);
+                        mdiMain.AddTabPage(frmSup_AskPriceBillList);
                         break;
                     case "sup_quotepricebill":
                         SCM.Sup_QuotePriceBill frmSup_QuotePriceBill = new SCM.Sup_QuotePriceBill();
@@ -168,7 +168,7 @@ namespace MELROZA
                         frmSup_QuotePriceBillList.MdiParent = oMain;
                         frmSup_QuotePriceBillList.ModCaption = gnmc;
                         frmSup_QuotePriceBillList.Show();
-                        m.AddTabPage(frmSup_QuotePriceBillList);
+                        mdiMain.AddTabPage(frmSup_QuotePriceBillList);
                         break;
                     case "sup_supplyrequtbill":
                         SCM.Sup_SupplyRequtBill frmSup_SupplyRequtBill = new SCM.Sup_SupplyRequtBill();
@@ -182,7 +182,7 @@ namespace MELROZA
                         frmSup_SupplyRequtBillList.MdiParent = oMain;
                         frmSup_SupplyRequtBillList.ModCaption = gnmc;
                         frmSup_SupplyRequtBillList.Show();
-                        m.AddTabPage(frmSup_SupplyRequtBillList);
+                        mdiMain.AddTabPage(frmSup_SupplyRequtBillList);
                         break;
                 }
             }
@@ -194,7 +194,7 @@ namespace MELROZA
 
         public void Zxxymk_KHGL(string gnsy, string gnmc, Form oMain)
         {
-            MDIMain m = (MDIMain)oMain;
+            MDIMain mdiMain = (MDIMain)oMain;
             if (gnsy.Length == 0)
             {
                 return;
@@ -215,13 +215,13 @@ namespace MELROZA
                         frmXs_SellPlanExecuteBillList.MdiParent = oMain;
                         frmXs_SellPlanExecuteBillList.ModCaption = gnmc;
                         frmXs_SellPlanExecuteBillList.Show();
-                        m.AddTabPage(frmXs_SellPlanExecuteBillList);
+                        mdiMain.AddTabPage(frmXs_SellPlanExecuteBillList);
                         break;
                     case "gy_customer":
                         BaseSet.Gy_Customer frmGy_Customer = new BaseSet.Gy_Customer();
                         frmGy_Customer.MdiParent = oMain;
                         frmGy_Customer.Show();
-                        m.AddTabPage(frmGy_Customer);
+                        mdiMain.AddTabPage(frmGy_Customer);
                         break;
                 }
 

@@ -8,7 +8,7 @@ namespace MELROZA
         //执行自制项目(执行排程模块)
         public void Zxxymk_ZPCJ(string gnsy, string gnmc, Form oMain)
         {
-            MDIMain omian = (MDIMain)oMain;
+            MDIMain mdiMain = (MDIMain)oMain;
             if (gnsy.Length == 0)
                 return;
             try
@@ -20,7 +20,7 @@ namespace MELROZA
                         APSM.Gy_WorkTimes fGy_WorkTimes = new APSM.Gy_WorkTimes();
                         fGy_WorkTimes.MdiParent = oMain;
                         fGy_WorkTimes.Show();
-                        omian.AddTabPage(fGy_WorkTimes);
+                        mdiMain.AddTabPage(fGy_WorkTimes);
                         break;
 
                     //销售管理->销售订单多级BOM查询
@@ -71,7 +71,7 @@ namespace MELROZA
                         fSc_ProcessPlanList.MdiParent = oMain;
                         fSc_ProcessPlanList.ModCaption = gnmc;
                         fSc_ProcessPlanList.Show();
-                        omian.AddTabPage(fSc_ProcessPlanList);
+                        mdiMain.AddTabPage(fSc_ProcessPlanList);
                         break;
                         
                     //生产排序->排序结果修改入库
@@ -80,7 +80,7 @@ namespace MELROZA
                         fSc_ICMOSortChangeBillList.MdiParent = oMain;
                         fSc_ICMOSortChangeBillList.ModCaption = gnmc;
                         fSc_ICMOSortChangeBillList.Show();
-                        omian.AddTabPage(fSc_ICMOSortChangeBillList);
+                        mdiMain.AddTabPage(fSc_ICMOSortChangeBillList);
                         break;
 
                     //生产排序->排序结果关闭
@@ -97,7 +97,7 @@ namespace MELROZA
                         fSc_ICMOSortBillList_Pay.MdiParent = oMain;
                         fSc_ICMOSortBillList_Pay.ModCaption = gnmc;
                         fSc_ICMOSortBillList_Pay.Show();
-                        omian.AddTabPage(fSc_ICMOSortBillList_Pay);
+                        mdiMain.AddTabPage(fSc_ICMOSortBillList_Pay);
                         break;
 
                     //工艺路线->工艺路线查询
@@ -106,7 +106,7 @@ namespace MELROZA
                         fGy_RoutingBillList.MdiParent = oMain;
                         fGy_RoutingBillList.ModCaption = gnmc;
                         fGy_RoutingBillList.Show();
-                        omian.AddTabPage(fGy_RoutingBillList);
+                        mdiMain.AddTabPage(fGy_RoutingBillList);
                         break;
                     //工艺路线->工艺路线单
                     case "gy_routingbill":
@@ -124,7 +124,7 @@ namespace MELROZA
                         fSc_ICMOAutoSortBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
                         fSc_ICMOAutoSortBill.ModCaption = gnmc;
                         fSc_ICMOAutoSortBill.Show();
-                        omian.AddTabPage(fSc_ICMOAutoSortBill);
+                        mdiMain.AddTabPage(fSc_ICMOAutoSortBill);
                         break;
 
                     //生产管理->月排生产排程单
@@ -134,7 +134,7 @@ namespace MELROZA
                         fSc_ICMOMonthAutoSortBill.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
                         fSc_ICMOMonthAutoSortBill.ModCaption = gnmc;
                         fSc_ICMOMonthAutoSortBill.Show();
-                        omian.AddTabPage(fSc_ICMOMonthAutoSortBill);
+                        mdiMain.AddTabPage(fSc_ICMOMonthAutoSortBill);
                         break;
 
                     //生产管理->生产订单排序单列表
@@ -143,7 +143,7 @@ namespace MELROZA
                         fSc_ICMOSortBillList.MdiParent = oMain;
                         fSc_ICMOSortBillList.ModCaption = gnmc;
                         fSc_ICMOSortBillList.Show();
-                        omian.AddTabPage(fSc_ICMOSortBillList);
+                        mdiMain.AddTabPage(fSc_ICMOSortBillList);
                         break;
 
                     //生产管理->生产订单排序单列表
@@ -152,7 +152,7 @@ namespace MELROZA
                         fSc_ICMOSortAutoPlanBillList2.MdiParent = oMain;
                         fSc_ICMOSortAutoPlanBillList2.ModCaption = gnmc;
                         fSc_ICMOSortAutoPlanBillList2.Show();
-                        omian.AddTabPage(fSc_ICMOSortAutoPlanBillList2);
+                        mdiMain.AddTabPage(fSc_ICMOSortAutoPlanBillList2);
                         break;
 
                     //生产管理->生产订单排序单历史记录
@@ -161,7 +161,7 @@ namespace MELROZA
                         fSc_ICMOSortBillHistoryList.MdiParent = oMain;
                         fSc_ICMOSortBillHistoryList.ModCaption = gnmc;
                         fSc_ICMOSortBillHistoryList.Show();
-                        omian.AddTabPage(fSc_ICMOSortBillHistoryList);
+                        mdiMain.AddTabPage(fSc_ICMOSortBillHistoryList);
                         break;
 
                     //生产管理->生产订单排序单历史记录(产线计划显示组件)
@@ -170,7 +170,7 @@ namespace MELROZA
                         fSc_ICMOSortBillHistoryList2.MdiParent = oMain;
                         fSc_ICMOSortBillHistoryList2.ModCaption = gnmc;
                         fSc_ICMOSortBillHistoryList2.Show();
-                        omian.AddTabPage(fSc_ICMOSortBillHistoryList2);
+                        mdiMain.AddTabPage(fSc_ICMOSortBillHistoryList2);
                         break;
 
                     //生产管理->生产订单物料准备情况分析
@@ -179,7 +179,7 @@ namespace MELROZA
                         fSc_PlanMaterReadyAnalyse.MdiParent = oMain;
                         fSc_PlanMaterReadyAnalyse.ModCaption = gnmc;
                         fSc_PlanMaterReadyAnalyse.Show();
-                        omian.AddTabPage(fSc_PlanMaterReadyAnalyse);
+                        mdiMain.AddTabPage(fSc_PlanMaterReadyAnalyse);
                         break;
 
                     //生产排序->生产订单资源调整
@@ -188,7 +188,7 @@ namespace MELROZA
                         fK3_ICMOSetWorkCenterList.MdiParent = oMain;
                         fK3_ICMOSetWorkCenterList.ModCaption = gnmc;
                         fK3_ICMOSetWorkCenterList.Show();
-                        omian.AddTabPage(fK3_ICMOSetWorkCenterList);
+                        mdiMain.AddTabPage(fK3_ICMOSetWorkCenterList);
                         break;
 
                     //生产作业->生产报工录入
@@ -206,7 +206,7 @@ namespace MELROZA
                         fSc_ICMOReportBillList.MdiParent = oMain;
                         fSc_ICMOReportBillList.ModCaption = gnmc;
                         fSc_ICMOReportBillList.Show();
-                        omian.AddTabPage(fSc_ICMOReportBillList);
+                        mdiMain.AddTabPage(fSc_ICMOReportBillList);
                         break;
 
                     //生产作业->生产暂停录入
@@ -224,7 +224,7 @@ namespace MELROZA
                         fSc_ICMOPauseBillList.MdiParent = oMain;
                         fSc_ICMOPauseBillList.ModCaption = gnmc;
                         fSc_ICMOPauseBillList.Show();
-                        omian.AddTabPage(fSc_ICMOPauseBillList);
+                        mdiMain.AddTabPage(fSc_ICMOPauseBillList);
                         break;
 
                     //生产管理->生产机能排序
@@ -233,7 +233,7 @@ namespace MELROZA
                         fSc_ICMOSortAutoPlanBillList.MdiParent = oMain;
                         fSc_ICMOSortAutoPlanBillList.ModCaption = gnmc;
                         fSc_ICMOSortAutoPlanBillList.Show();
-                        omian.AddTabPage(fSc_ICMOSortAutoPlanBillList);
+                        mdiMain.AddTabPage(fSc_ICMOSortAutoPlanBillList);
                         break;
 
                     //生产管理->日排工单汇总(按料号个数)
@@ -242,7 +242,7 @@ namespace MELROZA
                         fSc_WorkBillSortSumByMaterial.MdiParent = oMain;
                         fSc_WorkBillSortSumByMaterial.ModCaption = gnmc;
                         fSc_WorkBillSortSumByMaterial.Show();
-                        omian.AddTabPage(fSc_WorkBillSortSumByMaterial);
+                        mdiMain.AddTabPage(fSc_WorkBillSortSumByMaterial);
                         break;
 
                     //生产管理->日排工单汇总（按料源数量）
@@ -251,7 +251,7 @@ namespace MELROZA
                         fSc_WorkBillSortSumBySource.MdiParent = oMain;
                         fSc_WorkBillSortSumBySource.ModCaption = gnmc;
                         fSc_WorkBillSortSumBySource.Show();
-                        omian.AddTabPage(fSc_WorkBillSortSumBySource);
+                        mdiMain.AddTabPage(fSc_WorkBillSortSumBySource);
                         break;
                     //生产管理->停工待料
                     case "sc_workstopbill":
@@ -267,7 +267,7 @@ namespace MELROZA
                         fSc_WorkStopBillList.MdiParent = oMain;
                         fSc_WorkStopBillList.ModCaption = gnmc;
                         fSc_WorkStopBillList.Show();
-                        omian.AddTabPage(fSc_WorkStopBillList);
+                        mdiMain.AddTabPage(fSc_WorkStopBillList);
                         break;
                 }
 
@@ -282,7 +282,7 @@ namespace MELROZA
         //执行自制项目(设备管理模块)
         public void Zxxymk_SBGL(string gnsy, string gnmc, Form oMain)
         {
-            MDIMain omian = (MDIMain)oMain;
+            MDIMain mdiMain = (MDIMain)oMain;
             if (gnsy.Length == 0)
                 return;
 
@@ -302,7 +302,7 @@ namespace MELROZA
                         EAM.Sb_EquipConkBookBillList fSb_EquipConkBookBillList2 = new EAM.Sb_EquipConkBookBillList();
                         fSb_EquipConkBookBillList2.MdiParent = oMain;
                         fSb_EquipConkBookBillList2.Show();
-                        omian.AddTabPage(fSb_EquipConkBookBillList2);
+                        mdiMain.AddTabPage(fSb_EquipConkBookBillList2);
                         break;
 
                     //设备管理->设备维修工单
@@ -317,7 +317,7 @@ namespace MELROZA
                         EAM.Sb_EquipRepairWorkBillList fSb_EquipRepairWorkBillList = new EAM.Sb_EquipRepairWorkBillList();
                         fSb_EquipRepairWorkBillList.MdiParent = oMain;
                         fSb_EquipRepairWorkBillList.Show();
-                        omian.AddTabPage(fSb_EquipRepairWorkBillList);
+                        mdiMain.AddTabPage(fSb_EquipRepairWorkBillList);
                         break;
 
                     //设备管理->设备维修申请
@@ -332,7 +332,7 @@ namespace MELROZA
                         EAM.Sb_EquipRepairRequestBillList fSb_EquipRepairRequestBillList = new EAM.Sb_EquipRepairRequestBillList();
                         fSb_EquipRepairRequestBillList.MdiParent = oMain;
                         fSb_EquipRepairRequestBillList.Show();
-                        omian.AddTabPage(fSb_EquipRepairRequestBillList);
+                        mdiMain.AddTabPage(fSb_EquipRepairRequestBillList);
                         break;
 
                     //设备管理->设备点检记录
@@ -347,7 +347,7 @@ namespace MELROZA
                         EAM.Sb_EquipDotCheckBillList fSb_EquipDotCheckBillList = new EAM.Sb_EquipDotCheckBillList();
                         fSb_EquipDotCheckBillList.MdiParent = oMain;
                         fSb_EquipDotCheckBillList.Show();
-                        omian.AddTabPage(fSb_EquipDotCheckBillList);
+                        mdiMain.AddTabPage(fSb_EquipDotCheckBillList);
                         break;
 
                     //设备管理->设备点检计划
@@ -362,7 +362,7 @@ namespace MELROZA
                         EAM.Sb_EquipDotCheckPlanBillList fSb_EquipDotCheckPlanBillList = new EAM.Sb_EquipDotCheckPlanBillList();
                         fSb_EquipDotCheckPlanBillList.MdiParent = oMain;
                         fSb_EquipDotCheckPlanBillList.Show();
-                        omian.AddTabPage(fSb_EquipDotCheckPlanBillList);
+                        mdiMain.AddTabPage(fSb_EquipDotCheckPlanBillList);
                         break;
 
                     //设备管理->设备润滑记录
@@ -377,7 +377,7 @@ namespace MELROZA
                         EAM.Sb_EquipLubricateBillList fSb_EquipLubricateBillList = new EAM.Sb_EquipLubricateBillList();
                         fSb_EquipLubricateBillList.MdiParent = oMain;
                         fSb_EquipLubricateBillList.Show();
-                        omian.AddTabPage(fSb_EquipLubricateBillList);
+                        mdiMain.AddTabPage(fSb_EquipLubricateBillList);
                         break;
 
                     //设备管理->设备润滑计划
@@ -392,7 +392,7 @@ namespace MELROZA
                         EAM.Sb_EquipLubricatePlanBillList fSb_EquipLubricatePlanBillList = new EAM.Sb_EquipLubricatePlanBillList();
                         fSb_EquipLubricatePlanBillList.MdiParent = oMain;
                         fSb_EquipLubricatePlanBillList.Show();
-                        omian.AddTabPage(fSb_EquipLubricatePlanBillList);
+                        mdiMain.AddTabPage(fSb_EquipLubricatePlanBillList);
                         break;
 
                     //设备管理->设备保养记录
@@ -407,7 +407,7 @@ namespace MELROZA
                         EAM.Sb_EquipMaintainBillList fSb_EquipMaintainBillList = new EAM.Sb_EquipMaintainBillList();
                         fSb_EquipMaintainBillList.MdiParent = oMain;
                         fSb_EquipMaintainBillList.Show();
-                        omian.AddTabPage(fSb_EquipMaintainBillList);
+                        mdiMain.AddTabPage(fSb_EquipMaintainBillList);
                         break;
 
                     //设备管理->设备保养计划
@@ -422,7 +422,7 @@ namespace MELROZA
                         EAM.Sb_EquipMaintainPlanBillList fSb_EquipMaintainPlanBillList = new EAM.Sb_EquipMaintainPlanBillList();
                         fSb_EquipMaintainPlanBillList.MdiParent = oMain;
                         fSb_EquipMaintainPlanBillList.Show();
-                        omian.AddTabPage(fSb_EquipMaintainPlanBillList);
+                        mdiMain.AddTabPage(fSb_EquipMaintainPlanBillList);
                         break;
 
                     //设备管理->设备维修检验
@@ -437,7 +437,7 @@ namespace MELROZA
                         EAM.Sb_EquipRepairCheckBillList fSb_EquipRepairCheckBillList = new EAM.Sb_EquipRepairCheckBillList();
                         fSb_EquipRepairCheckBillList.MdiParent = oMain;
                         fSb_EquipRepairCheckBillList.Show();
-                        omian.AddTabPage(fSb_EquipRepairCheckBillList);
+                        mdiMain.AddTabPage(fSb_EquipRepairCheckBillList);
                         break;
 
                     //设备管理->设备维修派工
@@ -452,7 +452,7 @@ namespace MELROZA
                         EAM.Sb_EquipRepairSendWorkBillList fSb_EquipRepairSendWorkBillList = new EAM.Sb_EquipRepairSendWorkBillList();
                         fSb_EquipRepairSendWorkBillList.MdiParent = oMain;
                         fSb_EquipRepairSendWorkBillList.Show();
-                        omian.AddTabPage(fSb_EquipRepairSendWorkBillList);
+                        mdiMain.AddTabPage(fSb_EquipRepairSendWorkBillList);
                         break;
                 }
 
@@ -467,7 +467,7 @@ namespace MELROZA
         //执行自制项目(预算管理模块)
         public void Zxxymk_YSGL(string gnsy, string gnmc, Form oMain)
         {
-            MDIMain omian = (MDIMain)oMain;
+            MDIMain mdiMain = (MDIMain)oMain;
             if (gnsy.Length == 0)
                 return;
             try
@@ -488,7 +488,7 @@ namespace MELROZA
         //执行自制项目(研发管理模块)
         public void Zxxymk_YFGL(string gnsy, string gnmc, Form oMain)
         {
-            MDIMain omian = (MDIMain)oMain;
+            MDIMain mdiMain = (MDIMain)oMain;
             if (gnsy.Length == 0)
                 return;
             try
@@ -509,7 +509,7 @@ namespace MELROZA
         //执行自制项目(成本系统模块)
         public void Zxxymk_CBXT(string gnsy, string gnmc, Form oMain)
         {
-            MDIMain omian = (MDIMain)oMain;
+            MDIMain mdiMain = (MDIMain)oMain;
             if (gnsy.Length == 0)
                 return;
             try

@@ -12,7 +12,7 @@ namespace MELROZA
     {
         public void Zxxymk_SCXT(string gnsy, string gnmc, System.Windows.Forms.Form oMain)
         {
-            MDIMain mDIMain = (MDIMain)oMain;
+            MDIMain mdiMain = (MDIMain)oMain;
             if (gnsy.Length == 0)
             {
                 return;
@@ -73,13 +73,13 @@ namespace MELROZA
                         QC_NoPassProdCheckBillList qC_NoPassProdCheckBillList = new QC_NoPassProdCheckBillList();
                         qC_NoPassProdCheckBillList.MdiParent = oMain;
                         qC_NoPassProdCheckBillList.Show();
-                        mDIMain.AddTabPage(qC_NoPassProdCheckBillList);
+                        mdiMain.AddTabPage(qC_NoPassProdCheckBillList);
                         break;
                     case "qc_nopassprodcheckbillquery":
                         QC_NoPassProdCheckBillQuery qC_NoPassProdCheckBillQuery = new QC_NoPassProdCheckBillQuery();
                         qC_NoPassProdCheckBillQuery.MdiParent = oMain;
                         qC_NoPassProdCheckBillQuery.Show();
-                        mDIMain.AddTabPage(qC_NoPassProdCheckBillQuery);
+                        mdiMain.AddTabPage(qC_NoPassProdCheckBillQuery);
                         break;
                     case "sc_checktoolscheckstockbill":
                         using (Form frmDialog = new Sc_CheckToolsCheckStockBill
@@ -94,13 +94,13 @@ namespace MELROZA
                         Sc_CheckToolsCheckStockBillList sc_CheckToolsCheckStockBillList = new Sc_CheckToolsCheckStockBillList();
                         sc_CheckToolsCheckStockBillList.MdiParent = oMain;
                         sc_CheckToolsCheckStockBillList.Show();
-                        mDIMain.AddTabPage(sc_CheckToolsCheckStockBillList);
+                        mdiMain.AddTabPage(sc_CheckToolsCheckStockBillList);
                         break;
                     case "sc_checktoolscheckstockbillquery":
                         Sc_CheckToolsCheckStockBillQuery sc_CheckToolsCheckStockBillQuery = new Sc_CheckToolsCheckStockBillQuery();
                         sc_CheckToolsCheckStockBillQuery.MdiParent = oMain;
                         sc_CheckToolsCheckStockBillQuery.Show();
-                        mDIMain.AddTabPage(sc_CheckToolsCheckStockBillQuery);
+                        mdiMain.AddTabPage(sc_CheckToolsCheckStockBillQuery);
                         break;
                     case "sc_checktoolsinbill":
                         using (Form frmDialog = new Sc_CheckToolsInBill
@@ -115,13 +115,13 @@ namespace MELROZA
                         Sc_CheckToolsInBillList sc_CheckToolsInBillList = new Sc_CheckToolsInBillList();
                         sc_CheckToolsInBillList.MdiParent = oMain;
                         sc_CheckToolsInBillList.Show();
-                        mDIMain.AddTabPage(sc_CheckToolsInBillList);
+                        mdiMain.AddTabPage(sc_CheckToolsInBillList);
                         break;
                     case "sc_checktoolsinbillquery":
                         Sc_CheckToolsInBillQuery sc_CheckToolsInBillQuery = new Sc_CheckToolsInBillQuery();
                         sc_CheckToolsInBillQuery.MdiParent = oMain;
                         sc_CheckToolsInBillQuery.Show();
-                        mDIMain.AddTabPage(sc_CheckToolsInBillQuery);
+                        mdiMain.AddTabPage(sc_CheckToolsInBillQuery);
                         break;
                     case "sc_checktoolsmovebill":
                         using (Form frmDialog = new Sc_CheckToolsMoveBill
@@ -136,13 +136,13 @@ namespace MELROZA
                         Sc_CheckToolsMoveBillList sc_CheckToolsMoveBillList = new Sc_CheckToolsMoveBillList();
                         sc_CheckToolsMoveBillList.MdiParent = oMain;
                         sc_CheckToolsMoveBillList.Show();
-                        mDIMain.AddTabPage(sc_CheckToolsMoveBillList);
+                        mdiMain.AddTabPage(sc_CheckToolsMoveBillList);
                         break;
                     case "sc_checktoolsmovebillquery":
                         Sc_CheckToolsMoveBillQuery sc_CheckToolsMoveBillQuery = new Sc_CheckToolsMoveBillQuery();
                         sc_CheckToolsMoveBillQuery.MdiParent = oMain;
                         sc_CheckToolsMoveBillQuery.Show();
-                        mDIMain.AddTabPage(sc_CheckToolsMoveBillQuery);
+                        mdiMain.AddTabPage(sc_CheckToolsMoveBillQuery);
                         break;
                     case "gy_checktoolsfilemain":
                         using (Form frmDialog = new Gy_CheckToolsFileMain
@@ -157,7 +157,7 @@ namespace MELROZA
                         Gy_CheckToolsFileMainList gy_CheckToolsFileMainList = new Gy_CheckToolsFileMainList();
                         gy_CheckToolsFileMainList.MdiParent = oMain;
                         gy_CheckToolsFileMainList.Show();
-                        mDIMain.AddTabPage(gy_CheckToolsFileMainList);
+                        mdiMain.AddTabPage(gy_CheckToolsFileMainList);
                         break;
                     case "sc_checktoolsmaintainrulebill":
                         using (Form frmDialog = new Sc_CheckToolsMaintainRuleBill
@@ -172,13 +172,13 @@ namespace MELROZA
                         Sc_CheckToolsMaintainRuleBillList sc_CheckToolsMaintainRuleBillList = new Sc_CheckToolsMaintainRuleBillList();
                         sc_CheckToolsMaintainRuleBillList.MdiParent = oMain;
                         sc_CheckToolsMaintainRuleBillList.Show();
-                        mDIMain.AddTabPage(sc_CheckToolsMaintainRuleBillList);
+                        mdiMain.AddTabPage(sc_CheckToolsMaintainRuleBillList);
                         break;
                     case "sc_checktoolsmaintainrulebillquery":
                         Sc_CheckToolsMaintainRuleBillQuery sc_CheckToolsMaintainRuleBillQuery = new Sc_CheckToolsMaintainRuleBillQuery();
                         sc_CheckToolsMaintainRuleBillQuery.MdiParent = oMain;
                         sc_CheckToolsMaintainRuleBillQuery.Show();
-                        mDIMain.AddTabPage(sc_CheckToolsMaintainRuleBillQuery);
+                        mdiMain.AddTabPage(sc_CheckToolsMaintainRuleBillQuery);
                         break;
                     case "sc_checktoolsmaintainplanbill":
                         using (Form frmDialog = new Sc_CheckToolsMaintainPlanBill
@@ -193,13 +193,13 @@ namespace MELROZA
                         Sc_CheckToolsMaintainPlanBillList sc_CheckToolsMaintainPlanBillList = new Sc_CheckToolsMaintainPlanBillList();
                         sc_CheckToolsMaintainPlanBillList.MdiParent = oMain;
                         sc_CheckToolsMaintainPlanBillList.Show();
-                        mDIMain.AddTabPage(sc_CheckToolsMaintainPlanBillList);
+                        mdiMain.AddTabPage(sc_CheckToolsMaintainPlanBillList);
                         break;
                     case "sc_checktoolsmaintainplanbillquery":
                         Sc_CheckToolsMaintainPlanBillQuery sc_CheckToolsMaintainPlanBillQuery = new Sc_CheckToolsMaintainPlanBillQuery();
                         sc_CheckToolsMaintainPlanBillQuery.MdiParent = oMain;
                         sc_CheckToolsMaintainPlanBillQuery.Show();
-                        mDIMain.AddTabPage(sc_CheckToolsMaintainPlanBillQuery);
+                        mdiMain.AddTabPage(sc_CheckToolsMaintainPlanBillQuery);
                         break;
                     case "sc_checktoolsmaintainbill":
                         using (Form frmDialog = new Sc_CheckToolsMaintainBill
@@ -214,13 +214,13 @@ namespace MELROZA
                         Sc_CheckToolsMaintainBillList sc_CheckToolsMaintainBillList = new Sc_CheckToolsMaintainBillList();
                         sc_CheckToolsMaintainBillList.MdiParent = oMain;
                         sc_CheckToolsMaintainBillList.Show();
-                        mDIMain.AddTabPage(sc_CheckToolsMaintainBillList);
+                        mdiMain.AddTabPage(sc_CheckToolsMaintainBillList);
                         break;
                     case "sc_checktoolsmaintainbillquery":
                         Sc_CheckToolsMaintainBillQuery sc_CheckToolsMaintainBillQuery = new Sc_CheckToolsMaintainBillQuery();
                         sc_CheckToolsMaintainBillQuery.MdiParent = oMain;
                         sc_CheckToolsMaintainBillQuery.Show();
-                        mDIMain.AddTabPage(sc_CheckToolsMaintainBillQuery);
+                        mdiMain.AddTabPage(sc_CheckToolsMaintainBillQuery);
                         break;
                     case "sc_checktoolsdotcheckrulebill":
                         using (Form frmDialog = new Sc_CheckToolsDotCheckRuleBill
@@ -235,13 +235,13 @@ namespace MELROZA
                         Sc_CheckToolsDotCheckRuleBillList sc_CheckToolsDotCheckRuleBillList = new Sc_CheckToolsDotCheckRuleBillList();
                         sc_CheckToolsDotCheckRuleBillList.MdiParent = oMain;
                         sc_CheckToolsDotCheckRuleBillList.Show();
-                        mDIMain.AddTabPage(sc_CheckToolsDotCheckRuleBillList);
+                        mdiMain.AddTabPage(sc_CheckToolsDotCheckRuleBillList);
                         break;
                     case "sc_checktoolsdotcheckrulebillquery":
                         Sc_CheckToolsDotCheckRuleBillQuery sc_CheckToolsDotCheckRuleBillQuery = new Sc_CheckToolsDotCheckRuleBillQuery();
                         sc_CheckToolsDotCheckRuleBillQuery.MdiParent = oMain;
                         sc_CheckToolsDotCheckRuleBillQuery.Show();
-                        mDIMain.AddTabPage(sc_CheckToolsDotCheckRuleBillQuery);
+                        mdiMain.AddTabPage(sc_CheckToolsDotCheckRuleBillQuery);
                         break;
                     case "sc_checktoolsdotcheckplanbill":
                         using (Form frmDialog = new Sc_CheckToolsDotCheckPlanBill
@@ -256,13 +256,13 @@ namespace MELROZA
                         Sc_CheckToolsDotCheckPlanBillList sc_CheckToolsDotCheckPlanBillList = new Sc_CheckToolsDotCheckPlanBillList();
                         sc_CheckToolsDotCheckPlanBillList.MdiParent = oMain;
                         sc_CheckToolsDotCheckPlanBillList.Show();
-                        mDIMain.AddTabPage(sc_CheckToolsDotCheckPlanBillList);
+                        mdiMain.AddTabPage(sc_CheckToolsDotCheckPlanBillList);
                         break;
                     case "sc_checktoolsdotcheckplanbillquery":
                         Sc_CheckToolsDotCheckPlanBillQuery sc_CheckToolsDotCheckPlanBillQuery = new Sc_CheckToolsDotCheckPlanBillQuery();
                         sc_CheckToolsDotCheckPlanBillQuery.MdiParent = oMain;
                         sc_CheckToolsDotCheckPlanBillQuery.Show();
-                        mDIMain.AddTabPage(sc_CheckToolsDotCheckPlanBillQuery);
+                        mdiMain.AddTabPage(sc_CheckToolsDotCheckPlanBillQuery);
                         break;
                     case "sc_checktoolsdotcheckbill":
                         using (Form frmDialog = new Sc_CheckToolsDotCheckBill
@@ -277,13 +277,13 @@ namespace MELROZA
                         Sc_CheckToolsDotCheckBillList sc_CheckToolsDotCheckBillList = new Sc_CheckToolsDotCheckBillList();
                         sc_CheckToolsDotCheckBillList.MdiParent = oMain;
                         sc_CheckToolsDotCheckBillList.Show();
-                        mDIMain.AddTabPage(sc_CheckToolsDotCheckBillList);
+                        mdiMain.AddTabPage(sc_CheckToolsDotCheckBillList);
                         break;
                     case "sc_checktoolsdotcheckbillquery":
                         Sc_CheckToolsDotCheckBillQuery sc_CheckToolsDotCheckBillQuery = new Sc_CheckToolsDotCheckBillQuery();
                         sc_CheckToolsDotCheckBillQuery.MdiParent = oMain;
                         sc_CheckToolsDotCheckBillQuery.Show();
-                        mDIMain.AddTabPage(sc_CheckToolsDotCheckBillQuery);
+                        mdiMain.AddTabPage(sc_CheckToolsDotCheckBillQuery);
                         break;
                     case "sc_icmobill":
                         using (Form frmDialog = new WorkM.Sc_ICMOBill
@@ -300,7 +300,7 @@ namespace MELROZA
                         sc_ICMOBillList.MdiParent = oMain;
                         sc_ICMOBillList.ModCaption = gnmc;
                         sc_ICMOBillList.Show();
-                        mDIMain.AddTabPage(sc_ICMOBillList);
+                        mdiMain.AddTabPage(sc_ICMOBillList);
                         break;
                     case "sc_icmoreportbill":
                         using (Form frmDialog = new WorkM.Sc_ICMOReportBill
@@ -317,14 +317,14 @@ namespace MELROZA
                         sc_ICMOReportBillList.MdiParent = oMain;
                         sc_ICMOReportBillList.ModCaption = gnmc;
                         sc_ICMOReportBillList.Show();
-                        mDIMain.AddTabPage(sc_ICMOReportBillList);
+                        mdiMain.AddTabPage(sc_ICMOReportBillList);
                         break;
                     case "sc_ppbombilllist":
                         WorkM.Sc_PPBomBillList sc_PPBomBillList = new WorkM.Sc_PPBomBillList();
                         sc_PPBomBillList.MdiParent = oMain;
                         sc_PPBomBillList.ModCaption = gnmc;
                         sc_PPBomBillList.Show();
-                        mDIMain.AddTabPage(sc_PPBomBillList);
+                        mdiMain.AddTabPage(sc_PPBomBillList);
                         break;
                     case "sc_mouldprodoutbill":
                         using (Form frmDialog = new Sc_MouldProdOutBill())
@@ -336,7 +336,7 @@ namespace MELROZA
                         Sc_MouldProdOutBillList sc_MouldProdOutBillList = new Sc_MouldProdOutBillList();
                         sc_MouldProdOutBillList.MdiParent = oMain;
                         sc_MouldProdOutBillList.Show();
-                        mDIMain.AddTabPage(sc_MouldProdOutBillList);
+                        mdiMain.AddTabPage(sc_MouldProdOutBillList);
                         break;
                     case "sc_mouldprodbackbill":
                         using (Form frmDialog = new Sc_MouldProdBackBill())
@@ -348,7 +348,7 @@ namespace MELROZA
                         Sc_MouldProdBackBillList sc_MouldProdBackBillList = new Sc_MouldProdBackBillList();
                         sc_MouldProdBackBillList.MdiParent = oMain;
                         sc_MouldProdBackBillList.Show();
-                        mDIMain.AddTabPage(sc_MouldProdBackBillList);
+                        mdiMain.AddTabPage(sc_MouldProdBackBillList);
                         break;
                     case "sc_mouldprodinbill":
                         using (Form frmDialog = new Sc_MouldProdInBill())
@@ -360,7 +360,7 @@ namespace MELROZA
                         Sc_MouldProdInBillList sc_MouldProdInBillList = new Sc_MouldProdInBillList();
                         sc_MouldProdInBillList.MdiParent = oMain;
                         sc_MouldProdInBillList.Show();
-                        mDIMain.AddTabPage(sc_MouldProdInBillList);
+                        mdiMain.AddTabPage(sc_MouldProdInBillList);
                         break;
                     case "sc_mouldentrustoutplanbill":
                         using (Form frmDialog = new Sc_MouldEntrustOutPlanBill())
@@ -372,7 +372,7 @@ namespace MELROZA
                         Sc_MouldEntrustOutPlanBillList sc_MouldEntrustOutPlanBillList = new Sc_MouldEntrustOutPlanBillList();
                         sc_MouldEntrustOutPlanBillList.MdiParent = oMain;
                         sc_MouldEntrustOutPlanBillList.Show();
-                        mDIMain.AddTabPage(sc_MouldEntrustOutPlanBillList);
+                        mdiMain.AddTabPage(sc_MouldEntrustOutPlanBillList);
                         break;
                     case "sc_mouldplanbill":
                         using (Form frmDialog = new Sc_MouldPlanBill())
@@ -384,7 +384,7 @@ namespace MELROZA
                         Sc_MouldPlanBillList sc_MouldPlanBillList = new Sc_MouldPlanBillList();
                         sc_MouldPlanBillList.MdiParent = oMain;
                         sc_MouldPlanBillList.Show();
-                        mDIMain.AddTabPage(sc_MouldPlanBillList);
+                        mdiMain.AddTabPage(sc_MouldPlanBillList);
                         break;
                     case "sc_moulddesignplanbill":
                         using (Form frmDialog = new Sc_MouldDesignPlanBill())
@@ -396,7 +396,7 @@ namespace MELROZA
                         Sc_MouldDesignPlanBillList sc_MouldDesignPlanBillList = new Sc_MouldDesignPlanBillList();
                         sc_MouldDesignPlanBillList.MdiParent = oMain;
                         sc_MouldDesignPlanBillList.Show();
-                        mDIMain.AddTabPage(sc_MouldDesignPlanBillList);
+                        mdiMain.AddTabPage(sc_MouldDesignPlanBillList);
                         break;
                     case "sc_moulddesignrequestbill":
                         using (Form frmDialog = new Sc_MouldDesignRequestBill())
@@ -408,7 +408,7 @@ namespace MELROZA
                         Sc_MouldDesignRequestBillList sc_MouldDesignRequestBillList = new Sc_MouldDesignRequestBillList();
                         sc_MouldDesignRequestBillList.MdiParent = oMain;
                         sc_MouldDesignRequestBillList.Show();
-                        mDIMain.AddTabPage(sc_MouldDesignRequestBillList);
+                        mdiMain.AddTabPage(sc_MouldDesignRequestBillList);
                         break;
                     case "sc_mouldcostmoneybill":
                         using (Form frmDialog = new Sc_MouldCostMoneyBill())
@@ -420,7 +420,7 @@ namespace MELROZA
                         Sc_MouldCostMoneyBillList sc_MouldCostMoneyBillList = new Sc_MouldCostMoneyBillList();
                         sc_MouldCostMoneyBillList.MdiParent = oMain;
                         sc_MouldCostMoneyBillList.Show();
-                        mDIMain.AddTabPage(sc_MouldCostMoneyBillList);
+                        mdiMain.AddTabPage(sc_MouldCostMoneyBillList);
                         break;
                     case "sc_mouldreportbill":
                         using (Form frmDialog = new Sc_MouldReportBill())
@@ -432,7 +432,7 @@ namespace MELROZA
                         Sc_MouldReportBillList sc_MouldReportBillList = new Sc_MouldReportBillList();
                         sc_MouldReportBillList.MdiParent = oMain;
                         sc_MouldReportBillList.Show();
-                        mDIMain.AddTabPage(sc_MouldReportBillList);
+                        mdiMain.AddTabPage(sc_MouldReportBillList);
                         break;
                     case "sc_mouldentrustoutbill":
                         using (Form frmDialog = new Sc_MouldEntrustOutBill())
@@ -444,7 +444,7 @@ namespace MELROZA
                         Sc_MouldEntrustOutBillList sc_MouldEntrustOutBillList = new Sc_MouldEntrustOutBillList();
                         sc_MouldEntrustOutBillList.MdiParent = oMain;
                         sc_MouldEntrustOutBillList.Show();
-                        mDIMain.AddTabPage(sc_MouldEntrustOutBillList);
+                        mdiMain.AddTabPage(sc_MouldEntrustOutBillList);
                         break;
                     case "sb_mouldrepairworkbill":
                         using (Form frmDialog = new Sb_MouldRepairWorkBill())
@@ -456,7 +456,7 @@ namespace MELROZA
                         Sb_MouldRepairWorkBillList sb_MouldRepairWorkBillList = new Sb_MouldRepairWorkBillList();
                         sb_MouldRepairWorkBillList.MdiParent = oMain;
                         sb_MouldRepairWorkBillList.Show();
-                        mDIMain.AddTabPage(sb_MouldRepairWorkBillList);
+                        mdiMain.AddTabPage(sb_MouldRepairWorkBillList);
                         break;
                     case "sc_brfhkb":
                         using (Form frmDialog = new Sc_BRFHKB())
@@ -486,7 +486,7 @@ namespace MELROZA
                         WorkM.Sc_ProcessPlanChangeList sc_ProcessPlanChangeList = new WorkM.Sc_ProcessPlanChangeList();
                         sc_ProcessPlanChangeList.MdiParent = oMain;
                         sc_ProcessPlanChangeList.Show();
-                        mDIMain.AddTabPage(sc_ProcessPlanChangeList);
+                        mdiMain.AddTabPage(sc_ProcessPlanChangeList);
                         break;
                     case "sc_processplanchangesec":
                         using (Form frmDialog = new Sc_ProcessPlanChangeSec())
@@ -509,7 +509,7 @@ namespace MELROZA
                         sc_ProcessPlanList.MdiParent = oMain;
                         sc_ProcessPlanList.ModCaption = gnmc;
                         sc_ProcessPlanList.Show();
-                        mDIMain.AddTabPage(sc_ProcessPlanList);
+                        mdiMain.AddTabPage(sc_ProcessPlanList);
                         break;
                     case "sc_processreport":
                         using (Form frmDialog = new WorkM.Sc_ProcessReport
@@ -526,13 +526,13 @@ namespace MELROZA
                         sc_ProcessReportList.MdiParent = oMain;
                         sc_ProcessReportList.ModCaption = gnmc;
                         sc_ProcessReportList.Show();
-                        mDIMain.AddTabPage(sc_ProcessReportList);
+                        mdiMain.AddTabPage(sc_ProcessReportList);
                         break;
                     case "sc_assemblybilllist":
                         WorkM.Sc_AssemblyBillList sc_AssemblyBillList = new WorkM.Sc_AssemblyBillList();
                         sc_AssemblyBillList.MdiParent = oMain;
                         sc_AssemblyBillList.Show();
-                        mDIMain.AddTabPage(sc_AssemblyBillList);
+                        mdiMain.AddTabPage(sc_AssemblyBillList);
                         break;
                     case "sc_assemblybill":
                         using (Form frmDialog = new WorkM.Sc_AssemblyBill
@@ -556,7 +556,7 @@ namespace MELROZA
                         WorkM.Sc_ProcessBackPlanList sc_ProcessBackPlanList = new WorkM.Sc_ProcessBackPlanList();
                         sc_ProcessBackPlanList.MdiParent = oMain;
                         sc_ProcessBackPlanList.Show();
-                        mDIMain.AddTabPage(sc_ProcessBackPlanList);
+                        mdiMain.AddTabPage(sc_ProcessBackPlanList);
                         break;
                     case "sc_workprocreport":
                         break;
