@@ -71,8 +71,9 @@ namespace Tests
                     StreamReader r = new StreamReader(c.GetStream());
                     StreamWriter w = new StreamWriter(c.GetStream()) { AutoFlush = true };
                     r.ReadLine(); w.Write("{\"Result\":\"OK\"}\r\n");
-                    r.ReadLine(); Thread.Sleep(5500); w.Write("{\"Result\":\"OK\",\"Lines\":\"L-old\"}\r\n");
-                    r.ReadLine(); w.Write("{\"Result\":\"OK\",\"Lines\":\"L-new\"}\r\n");
+                    // 第二条命令的回复等第三条命令到了才发(必在其超时之后)，紧接着发第三条的回复
+                    r.ReadLine(); r.ReadLine(); w.Write("{\"Result\":\"OK\",\"Lines\":\"L-old\"}\r\n");
+                    w.Write("{\"Result\":\"OK\",\"Lines\":\"L-new\"}\r\n");
                 }
             }) { IsBackground = true }.Start();
             api = new DORLERIXApi();
