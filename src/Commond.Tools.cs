@@ -13,12 +13,12 @@ namespace EvlaTra
         /// </summary>
         public static string BuildCmd_bak(string Code, Dictionary<string, object> Parameters)
         {
-            string res = $"02h;{Code};";
+            string res = $"{Cmd_STX};{Code};";
             foreach (KeyValuePair<string, object> t in Parameters)
             {
                 res += $"\"{t.Key}\":\"{t.Value?.ToString()}\",";
             }
-            return res.Substring(0, res.Length - 1) + ";\r\n";
+            return res.Substring(0, res.Length - 1) + ";" + Cmd_End;
         }
     }
 }

@@ -28,7 +28,7 @@ namespace EvlaTra
                 }
                 i++;
             }
-            rtnString = rtnString + "}" + "\r\n";
+            rtnString = rtnString + "}" + Cmd_End;
             return rtnString;
         }
 
@@ -56,7 +56,7 @@ namespace EvlaTra
                 i++;
             }
 
-            rtnString = rtnString + "}" + "\r\n";
+            rtnString = rtnString + "}" + Cmd_End;
             return rtnString;
         }
     }

@@ -90,7 +90,6 @@ namespace EvlaTra
                 info.Add("Code", code);
                 string message = Commond.BuildCmd(code, info);
                 string RtnStr = SendSocketMessage(message);
-                string[] RtnList = RtnStr.Split(';');
                 if (RtnStr == "")
                 {
                     ErrMsg = "服务器断开连接";
@@ -2361,13 +2360,13 @@ namespace EvlaTra
             {
                 string code = "2115";
                 ErrMsg = "";
-                string serialNum = string.Empty;
+                string dataStr = string.Empty;
                 for (int i = 0; i < Data.GetLength(0); i++)
                 {
                     for (int j = 0; j < Data.GetLength(1); j++)
                     {
-                        serialNum = serialNum + Data[i, j];
-                        serialNum = serialNum + ",";
+                        dataStr = dataStr + Data[i, j];
+                        dataStr = dataStr + ",";
                     }
                 }
                 Dictionary<string, object> info = new Dictionary<string, object>();
@@ -2375,7 +2374,7 @@ namespace EvlaTra
                 info.Add("SNR", snr);
                 info.Add("MsgID", msgid);
                 info.Add("StationName", stationname);
-                info.Add("Data", serialNum);
+                info.Add("Data", dataStr);
                 string message = Commond.BuildCmd(code, info);
                 string RtnStr = SendSocketMessage(message);
                 string[] RtnList = RtnStr.Split(';');
@@ -2491,26 +2490,26 @@ namespace EvlaTra
         /// <returns></returns>
         public string RecordCraftData(string msgid, string SN, string[,] Data, string stationname, out string ErrMsg)
         {
-            int Enginner = 0;
+            int Row = 0;
             string code = "2111";
             Dictionary<string, object> info = new Dictionary<string, object>();
-            string serialNum = string.Empty;
+            string dataStr = string.Empty;
             ErrMsg = "";
             try
             {
-                for (Enginner = 0; Enginner < Data.GetLength(0); Enginner++)
+                for (Row = 0; Row < Data.GetLength(0); Row++)
                 {
                     for (int Column = 0; Column < Data.GetLength(1); Column++)
                     {
-                        serialNum = serialNum + Data[Enginner, Column];
-                        serialNum = serialNum + ",";
+                        dataStr = dataStr + Data[Row, Column];
+                        dataStr = dataStr + ",";
                     }
                 }
                 info.Add("Code", code);
                 info.Add("SNR", SN);
                 info.Add("MsgID", msgid);
                 info.Add("StationName", stationname);
-                info.Add("Data", serialNum);
+                info.Add("Data", dataStr);
                 string message = Commond.BuildCmd(code, info);
                 string RtnStr = SendSocketMessage(message);
                 string[] RtnList = RtnStr.Split(';');
@@ -4822,12 +4821,12 @@ namespace EvlaTra
                 }
                 string code = "90001";
                 ErrMsg = "";
-                Dictionary<string, object> info0 = new Dictionary<string, object>();
-                info0.Add("Code", code);
-                info0.Add("MsgID", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"));
-                info0.Add("LineName", LineName);
-                info0.Add("Info", JsonConvert.SerializeObject(info));
-                string message = Commond.BuildCmd(code, info0);
+                Dictionary<string, object> cmdInfo = new Dictionary<string, object>();
+                cmdInfo.Add("Code", code);
+                cmdInfo.Add("MsgID", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"));
+                cmdInfo.Add("LineName", LineName);
+                cmdInfo.Add("Info", JsonConvert.SerializeObject(info));
+                string message = Commond.BuildCmd(code, cmdInfo);
                 string RtnStr = SendSocketMessage(message);
                 string[] RtnList = RtnStr.Split(';');
                 JObject jsonObject = (JObject)JsonConvert.DeserializeObject(RtnList[0]);
