@@ -148,11 +148,11 @@ namespace MELROZA
 
                     //生产管理->生产订单排序单列表
                     case "sc_icmoautosortbilllist2":
-                        APSM.Sc_ICMOAutoSortBillList fSc_ICMOSortAutoPlanBillList2 = new APSM.Sc_ICMOAutoSortBillList();
-                        fSc_ICMOSortAutoPlanBillList2.MdiParent = oMain;
-                        fSc_ICMOSortAutoPlanBillList2.ModCaption = gnmc;
-                        fSc_ICMOSortAutoPlanBillList2.Show();
-                        mdiMain.AddTabPage(fSc_ICMOSortAutoPlanBillList2);
+                        APSM.Sc_ICMOAutoSortBillList fSc_ICMOAutoSortBillList = new APSM.Sc_ICMOAutoSortBillList();
+                        fSc_ICMOAutoSortBillList.MdiParent = oMain;
+                        fSc_ICMOAutoSortBillList.ModCaption = gnmc;
+                        fSc_ICMOAutoSortBillList.Show();
+                        mdiMain.AddTabPage(fSc_ICMOAutoSortBillList);
                         break;
 
                     //生产管理->生产订单排序单历史记录
@@ -166,11 +166,11 @@ namespace MELROZA
 
                     //生产管理->生产订单排序单历史记录(产线计划显示组件)
                     case "sc_icmosortbillhislist":
-                        APSM.Sc_ICMOSortBillHisList fSc_ICMOSortBillHistoryList2 = new APSM.Sc_ICMOSortBillHisList();
-                        fSc_ICMOSortBillHistoryList2.MdiParent = oMain;
-                        fSc_ICMOSortBillHistoryList2.ModCaption = gnmc;
-                        fSc_ICMOSortBillHistoryList2.Show();
-                        mdiMain.AddTabPage(fSc_ICMOSortBillHistoryList2);
+                        APSM.Sc_ICMOSortBillHisList fSc_ICMOSortBillHisList = new APSM.Sc_ICMOSortBillHisList();
+                        fSc_ICMOSortBillHisList.MdiParent = oMain;
+                        fSc_ICMOSortBillHisList.ModCaption = gnmc;
+                        fSc_ICMOSortBillHisList.Show();
+                        mdiMain.AddTabPage(fSc_ICMOSortBillHisList);
                         break;
 
                     //生产管理->生产订单物料准备情况分析
@@ -292,17 +292,17 @@ namespace MELROZA
                 {
                     //设备管理->设备安装保养
                     case "sb_equipconkbookbill":
-                        EAM.Sb_EquipConkBookBill fSb_EquipRepairRequestBill = new EAM.Sb_EquipConkBookBill();
-                        fSb_EquipRepairRequestBill.ShowDialog();
-                        fSb_EquipRepairRequestBill.Dispose();
+                        EAM.Sb_EquipConkBookBill fSb_EquipConkBookBill = new EAM.Sb_EquipConkBookBill();
+                        fSb_EquipConkBookBill.ShowDialog();
+                        fSb_EquipConkBookBill.Dispose();
                         break;
 
                     //设备管理->设备安装保养(列表)
                     case "sb_equipconkbookbilllist":
-                        EAM.Sb_EquipConkBookBillList fSb_EquipConkBookBillList2 = new EAM.Sb_EquipConkBookBillList();
-                        fSb_EquipConkBookBillList2.MdiParent = oMain;
-                        fSb_EquipConkBookBillList2.Show();
-                        mdiMain.AddTabPage(fSb_EquipConkBookBillList2);
+                        EAM.Sb_EquipConkBookBillList fSb_EquipConkBookBillList = new EAM.Sb_EquipConkBookBillList();
+                        fSb_EquipConkBookBillList.MdiParent = oMain;
+                        fSb_EquipConkBookBillList.Show();
+                        mdiMain.AddTabPage(fSb_EquipConkBookBillList);
                         break;
 
                     //设备管理->设备维修工单
@@ -322,9 +322,9 @@ namespace MELROZA
 
                     //设备管理->设备维修申请
                     case "sb_equiprepairrequestbill":
-                        EAM.Sb_EquipRepairRequestBill fSb_EquipRepairRequestBill1 = new EAM.Sb_EquipRepairRequestBill();
-                        fSb_EquipRepairRequestBill1.ShowDialog();
-                        fSb_EquipRepairRequestBill1.Dispose();
+                        EAM.Sb_EquipRepairRequestBill fSb_EquipRepairRequestBill = new EAM.Sb_EquipRepairRequestBill();
+                        fSb_EquipRepairRequestBill.ShowDialog();
+                        fSb_EquipRepairRequestBill.Dispose();
                         break;
 
                     //设备管理->设备维修申请(列表)
